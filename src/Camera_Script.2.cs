@@ -165,7 +165,7 @@ public partial class Camera_Script : MonoBehaviour
 		
 		centerObj.transform.position = new Vector3(0, 0, 0);
 		
-		StartCoroutine(ShowRegion(scene));
+		StartCoroutine(loadRegion(scene));
 	}
 
 	public virtual IEnumerator ShowRegion(string sceneName)

@@ -316,6 +316,7 @@ public partial class Camera_Script : MonoBehaviour
 		button.onClick.RemoveAllListeners();
 		button.onClick.AddListener(delegate()
 		{
+			load_drawing(drawingId);
 		});
 	}
 
@@ -324,6 +325,7 @@ public partial class Camera_Script : MonoBehaviour
 		button.onClick.RemoveAllListeners();
 		button.onClick.AddListener(delegate()
 		{
+			load_rendering(renderingId);
 		});
 	}
 

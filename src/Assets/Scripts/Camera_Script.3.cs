@@ -3,7 +3,6 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using System;
 
-[System.Serializable]
 public partial class Camera_Script : MonoBehaviour
 {
 	public virtual void showFilterGroups()

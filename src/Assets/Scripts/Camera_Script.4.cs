@@ -165,7 +165,7 @@ public partial class Camera_Script : MonoBehaviour {
 	
 	public virtual void AddListenerToggleGroup(Toggle toggle, string grName){
 		UnityEngine.Events.UnityAction<bool> onValueReceived = (flag)=>{
-			setVisibilityGroup(flag, grName);
+			showHideGroup(grName);
 		};
 		
 		toggle.onValueChanged.RemoveAllListeners();

@@ -7,7 +7,6 @@ using System.IO;		//for File.Exists
 using System.Linq;		//to use Concat (array)
 using Mono.Data.Sqlite;
 
-[System.Serializable]
 public partial class Camera_Script : MonoBehaviour
 {
 	public IEnumerator loadRegion(string regionName)

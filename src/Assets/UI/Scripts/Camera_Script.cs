@@ -19,46 +19,46 @@ public partial class Camera_Script : MonoBehaviour
 			{
 				if (grName == "Bones")
 				{
-					showHidePinGroups(1);
+					showHideGroupPins("Bones");
 				}
 				else if (grName == "Muscles")
 				{
-					showHidePinGroups(2);
+					showHideGroupPins("Muscles");
 				}
 				else if (grName == "Nerves")
 				{
-					showHidePinGroups(3);
+					showHideGroupPins("Nerves");
 				}
 				else if (grName == "Veins")
 				{
-					showHidePinGroups(4);
+					showHideGroupPins("Veins");
 				}
 				else if (grName == "Arteries")
 				{
-					showHidePinGroups(5);
+					showHideGroupPins("Arteries");
 				}
 			}
 			else
 			{
 				if (grName == "Bones")
 				{
-					showHidePinGroups(1);
+					showHideGroupPins("Bones");
 				}
 				else if (grName == "Muscles")
 				{
-					showHidePinGroups(2);
+					showHideGroupPins("Muscles");
 				}
 				else if (grName == "Nerves")
 				{
-					showHidePinGroups(3);
+					showHideGroupPins("Nerves");
 				}
 				else if (grName == "Veins")
 				{
-					showHidePinGroups(4);
+					showHideGroupPins("Veins");
 				}
 				else if (grName == "Arteries")
 				{
-					showHidePinGroups(5);
+					showHideGroupPins("Arteries");
 				}
 			}
 		});
@@ -247,7 +247,7 @@ public partial class Camera_Script : MonoBehaviour
         button.onClick.AddListener(delegate()
         {
             createPinsForModelAntPosLatMedSup (pov_numb);
-            updateFlagStatus(pov_numb, povButtonN);
+            FramePov(pov_numb, povButtonN);
         });
     }
 
