@@ -49,7 +49,6 @@ namespace UnityEngine
 		}
 
 		public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < width && y < height) pixels[y * width + x] = color; }
-		public Color GetPixel(int x, int y) => pixels[y * width + x];
 		public void Apply() { }
 	}
 
@@ -83,9 +82,7 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public Vector3 point;
-		public float distance;
 		public Vector2 textureCoord;
-		public Transform transform => collider.transform;
 	}
 
 	public static class Physics
@@ -128,7 +125,7 @@ namespace UnityEngine
 				best = enter;
 				Vector3 p = ray.origin + ray.direction * enter;
 				int u = axis == 0 ? 2 : 0, v = axis == 1 ? 2 : 1;
-				hit = new RaycastHit { collider = c, point = p, distance = enter, textureCoord = new Vector2((p[u] - b.min[u]) / b.size[u], (p[v] - b.min[v]) / b.size[v]) };
+				hit = new RaycastHit { collider = c, point = p, textureCoord = new Vector2((p[u] - b.min[u]) / b.size[u], (p[v] - b.min[v]) / b.size[v]) };
 			}
 			return hit.collider != null;
 		}
