@@ -85,6 +85,11 @@ public partial class Camera_Script : MonoBehaviour {
 		
 		numberOfVisibleGroups = 0;
 
+		for (int i = 0; i < filterGroupsPanel.transform.childCount; i++){
+			filterGroupsPanel.transform.GetChild(i).gameObject.SetActive(false);
+			Destroy(filterGroupsPanel.transform.GetChild(i).gameObject);
+		}
+
 		string groupSlugForGroupName = null;
 
 		for (int i = 0; i < groupsEngIds.length; i++){
