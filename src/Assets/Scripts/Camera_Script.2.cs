@@ -246,6 +246,7 @@ public partial class Camera_Script : MonoBehaviour
 		openDetailsPanel = true;
 		detailsPanelIsOpen = true;
 		detailsPanel.SetActive(true);
+		expandDetailsButton.SetActive(true);
 	}
 
 	public virtual void hideDetailsPanel()
