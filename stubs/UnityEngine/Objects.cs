@@ -42,8 +42,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public Transform transform { get; internal set; }
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name, params Type[] types)
 		{
 			this.name = name;
