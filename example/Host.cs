@@ -199,16 +199,17 @@ public class Host
 		Frame();
 	}
 
-	// one finger (second == null) or two fingers, the second one 'second' away from the first and moving apart by its x
+	// one finger (second == null) or two fingers, the second one 'second.y' above the first and moving apart by its x
+	// (a negative x starts it that far away and brings them together)
 	void Touches(Vector2 from, Vector2 to, Vector2? second)
 	{
-		Vector2 step = (to - from) / 10f, spread = second.HasValue ? new Vector2(second.Value.x / 10f, 0) : Vector2.zero;
+		Vector2 step = (to - from) / 10f, spread = second.HasValue ? new Vector2(second.Value.x / 10f, 0) : Vector2.zero, apart = new Vector2(Math.Max(0, -spread.x * 10), 0);
 		for (int i = 0; i <= 11; i++)
 		{
 			TouchPhase phase = i == 0 ? TouchPhase.Began : i == 11 ? TouchPhase.Ended : TouchPhase.Moved;
 			Vector2 d = i == 0 || i == 11 ? Vector2.zero : step, a = from + step * Math.Min(i, 10);
 			var touches = new List<Touch> { Finger(0, phase, a, d) };
-			if (second.HasValue) touches.Add(Finger(1, phase, a + new Vector2(0, second.Value.y) + spread * Math.Min(i, 10), i == 0 || i == 11 ? Vector2.zero : d + spread));
+			if (second.HasValue) touches.Add(Finger(1, phase, a + new Vector2(0, second.Value.y) + apart + spread * Math.Min(i, 10), i == 0 || i == 11 ? Vector2.zero : d + spread));
 			Input.touches = touches.ToArray();
 			Frame();
 		}
@@ -238,6 +239,8 @@ public class Host
 			if (c is Collider col && !col.enabled) parts.Add("collider off");
 			if (c is Camera cam) parts.Add("position=" + cam.transform.position + " background=" + cam.backgroundColor);
 		}
+		Vector3 f = g.transform.rotation * Vector3.forward; // as Vector3 prints, with no "-0"
+		if (g.transform.rotation != Quaternion.identity) parts.Add($"facing=({f.x:0.##;-0.##;0}, {f.y:0.##;-0.##;0}, {f.z:0.##;-0.##;0})");
 		output.WriteLine(string.Join(" ", parts));
 		for (int i = 0; i < g.transform.childCount; i++) Show(g.transform.GetChild(i).gameObject, depth + 1);
 	}

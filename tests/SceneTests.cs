@@ -351,6 +351,9 @@ public class SceneTests : AppTest
 		float z = Cam.z;
 		Run("pinch 200");
 		Assert.True(Cam.z > z + 0.1f);
+		z = Cam.z;
+		Run("pinch -200");
+		Assert.True(Cam.z < z - 0.1f);
 	}
 
 	// compares vectors within a tolerance
