@@ -130,10 +130,12 @@ public class PanelTests : AppTest
 		Run("call showStore", "frames 1");
 		Assert.Contains("3D Anatomy for the Artist", StoreTitles());
 		Run("press storeContentPanel/storeAppPanel(Clone)/storeButton(Clone)");
+		Find("storeContentPanel").transform.GetChild(1).GetChild(0).GetComponent<Button>().onClick.Invoke();
 		string[] lines = output.ToString().Split('\n').Select(l => l.Trim()).ToArray();
 		Assert.Contains("OpenURL http://www.studio-site.example/", lines);
 		Assert.Contains("OpenURL market://details?id=com.norlarel.AnatomyForTheArtistLite", lines);
 		Assert.Contains("OpenURL market://details?id=com.norlarel.AnatomyForTheArtist", lines);
+		Assert.Contains("OpenURL market://details?id=com.norlarel.SkullForTheArtistLite", lines);
 	}
 
 	[Fact]

@@ -19,7 +19,7 @@ public class Butta : UnityEngine.MonoBehaviour {
         if (renderer == null || meshCollider == null) {
             return;
         }
-        UnityEngine.Texture2D tex = ((UnityEngine.Texture2D)(renderer.material.mainTexture));
+        UnityEngine.Texture2D tex = renderer.material.mainTexture as UnityEngine.Texture2D;
         if (tex == null) {
             return;
         }

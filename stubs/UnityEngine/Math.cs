@@ -183,5 +183,6 @@ namespace UnityEngine
 		public static float Atan(float f) => (float)Math.Atan(f);
 		public static float Tan(float f) => (float)Math.Tan(f);
 		public static float Abs(float f) => Math.Abs(f);
+		public static int Min(int a, int b) => Math.Min(a, b);
 	}
 }

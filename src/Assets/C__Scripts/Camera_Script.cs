@@ -19,7 +19,7 @@ public partial class Camera_Script : MonoBehaviour
 	public virtual void shareRateThisApp()
 	{
 		string model = SystemInfo.deviceModel;
-		string modelPrefix = model.Substring(0, 6);
+		string modelPrefix = model.Substring(0, Mathf.Min(6, model.Length));
 		modelPrefix = modelPrefix.ToLower();
 		if (appShortName == "3D Anatomy for the Artist")
 		{
@@ -269,9 +269,11 @@ public partial class Camera_Script : MonoBehaviour
 	public virtual void openAppStore(int appId)
 	{
 		string model = SystemInfo.deviceModel;
-		string modelPrefix = model.Substring(0, 6);
+		string modelPrefix = model.Substring(0, Mathf.Min(6, model.Length));
 		modelPrefix = modelPrefix.ToLower();
 		if (appId==1) Application.OpenURL("market://details?id=com.norlarel.AnatomyForTheArtist");
+		else if (appId==2) Application.OpenURL("market://details?id=com.norlarel.AnatomyForTheArtistLite");
+		else if (appId==3) Application.OpenURL("market://details?id=com.norlarel.SkullForTheArtistLite");
 	}
 
 	public virtual void DragSpeedTouch()

@@ -561,7 +561,7 @@ public partial class Camera_Script : MonoBehaviour {
 	public void bannerCatfish(int appId) {
 		
 		string theModel = SystemInfo.deviceModel; 
-		string model = theModel.Substring (0,6);
+		string model = theModel.Substring (0, Mathf.Min (6, theModel.Length));
 		model = model.ToLower ();
 
 		if (appId == 1) {

@@ -273,7 +273,7 @@ public partial class Camera_Script : MonoBehaviour
 				pinsButton.GetComponent<Button>().interactable = false;
 				pinsButtonText.GetComponent<Button>().interactable = false;
 			}
-			else
+			else if (pinsArray.Length > 0)
 			{
 				pinsButton.GetComponent<Button>().interactable = true;
 				pinsButtonText.GetComponent<Button>().interactable = true;
