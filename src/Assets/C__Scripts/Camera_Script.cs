@@ -272,7 +272,6 @@ public partial class Camera_Script : MonoBehaviour
 		string modelPrefix = model.Substring(0, Mathf.Min(6, model.Length));
 		modelPrefix = modelPrefix.ToLower();
 		if (appId==1) Application.OpenURL("market://details?id=com.norlarel.AnatomyForTheArtist");
-		else if (appId==2) Application.OpenURL("market://details?id=com.norlarel.AnatomyForTheArtistLite");
 		else if (appId==3) Application.OpenURL("market://details?id=com.norlarel.SkullForTheArtistLite");
 	}
 
