@@ -10,8 +10,6 @@ public partial class Camera_Script : MonoBehaviour {
 
 	public virtual void load_filterGroupsToggles(){
 		
-		var _true = true;
-
 		var allGroups = (groupsReadDB ());
 		var groupsEngIds = new UnityScript.Lang.Array();
 		var groupsNames = new UnityScript.Lang.Array();
@@ -150,9 +148,9 @@ public partial class Camera_Script : MonoBehaviour {
 		
 		
 		//gestione toggle pins group
-		if ( ((bones_group == _true) && (UnityScript.Lang.Extensions.get_length(pinsBonesArray) > 0)) || ( (muscles_group == _true) && (UnityScript.Lang.Extensions.get_length(pinsMusclesArray) > 0))
-		    || ( (nerves_group == _true) && (UnityScript.Lang.Extensions.get_length(pinsNervesArray) > 0)) || ( (veins_group == _true) && (UnityScript.Lang.Extensions.get_length(pinsVeinsArray) > 0))
-		    || (arteries_group == _true) && (UnityScript.Lang.Extensions.get_length(pinsArteriesArray) > 0)){
+		if ( ((bones_group == true) && (UnityScript.Lang.Extensions.get_length(pinsBonesArray) > 0)) || ( (muscles_group == true) && (UnityScript.Lang.Extensions.get_length(pinsMusclesArray) > 0))
+		    || ( (nerves_group == true) && (UnityScript.Lang.Extensions.get_length(pinsNervesArray) > 0)) || ( (veins_group == true) && (UnityScript.Lang.Extensions.get_length(pinsVeinsArray) > 0))
+		    || (arteries_group == true) && (UnityScript.Lang.Extensions.get_length(pinsArteriesArray) > 0)){
 			
 			pinsButton.GetComponent<Button>().interactable = true;
 			
@@ -181,8 +179,6 @@ public partial class Camera_Script : MonoBehaviour {
 	
 	public virtual void showHideGroup(string groupName){
 		
-		var _true = true;
-		
 		var selectedGroupToggle = (Toggle)GameObject.Find("Group " + groupName + " Toggle").GetComponent(typeof(Toggle));
 		
 		GameObject modelsGroup = null;
@@ -194,7 +190,7 @@ public partial class Camera_Script : MonoBehaviour {
 			}
 		}
 		
-		if (selectedGroupToggle.isOn == _true){
+		if (selectedGroupToggle.isOn == true){
 
 			if (itemSolo == false){ unhideAll ();} // restore all groups
 			
@@ -281,8 +277,8 @@ public partial class Camera_Script : MonoBehaviour {
 					}
 				}
 			
-			if ( (pinsBonesToggleIsOn == _true) || (pinsMusclesToggleIsOn == _true) || (pinsNervesToggleIsOn == _true) || (pinsVeinsToggleIsOn == _true)
-			    || (pinsArteriesToggleIsOn == _true)){
+			if ( (pinsBonesToggleIsOn == true) || (pinsMusclesToggleIsOn == true) || (pinsNervesToggleIsOn == true) || (pinsVeinsToggleIsOn == true)
+			    || (pinsArteriesToggleIsOn == true)){
 				pinsButton.GetComponent<Button>().interactable = true;
 				
 				pinsButtonText.GetComponent<Button>().interactable = true;
@@ -364,28 +360,28 @@ public partial class Camera_Script : MonoBehaviour {
 				
 		allModelsHiddenArray = new GameObject[0]; //reset
 		
-		if (bones_group == _true){
+		if (bones_group == true){
 			
 			allModelsHiddenArray = (allModelsHiddenArray).Concat( bonesModelsHiddenArray).ToArray ();
 		}
 		
 		
-		if (muscles_group == _true){
+		if (muscles_group == true){
 			
 			allModelsHiddenArray = (allModelsHiddenArray).Concat( musclesModelsHiddenArray).ToArray ();
 		}
 		
-		if (nerves_group == _true){
+		if (nerves_group == true){
 			
 			allModelsHiddenArray = (allModelsHiddenArray).Concat( nervesModelsHiddenArray).ToArray ();
 		}
 		
-		if (veins_group == _true){
+		if (veins_group == true){
 			
 			allModelsHiddenArray = (allModelsHiddenArray).Concat( veinsModelsHiddenArray).ToArray ();
 		}
 		
-		if (arteries_group == _true){
+		if (arteries_group == true){
 			
 			allModelsHiddenArray = (allModelsHiddenArray).Concat( arteriesModelsHiddenArray).ToArray ();
 		}
@@ -396,7 +392,7 @@ public partial class Camera_Script : MonoBehaviour {
 		allVisibleModelsArray =  new UnityScript.Lang.Array((System.Collections.IEnumerable)allModelsHiddenArray);
 		
 		
-		if (itemSolo == _true){
+		if (itemSolo == true){
 			if (GameObject.Find("Group Bones Toggle")){  
 			
 			
@@ -505,7 +501,7 @@ public partial class Camera_Script : MonoBehaviour {
 				}
 				}
 				
-			}else if (bones_group == _true){
+			}else if (bones_group == true){
 				
 				if (GameObject.Find("Group Bones Toggle")){
 					
@@ -520,7 +516,7 @@ public partial class Camera_Script : MonoBehaviour {
 				
 				}
 				}
-			}else if (muscles_group == _true){
+			}else if (muscles_group == true){
 				
 				if (GameObject.Find("Group Muscles Toggle")){
 
@@ -536,7 +532,7 @@ public partial class Camera_Script : MonoBehaviour {
 				
 				}
 				}
-			}else if (nerves_group == _true){
+			}else if (nerves_group == true){
 				
 				if (GameObject.Find("Group Nerves Toggle")){
 
@@ -552,7 +548,7 @@ public partial class Camera_Script : MonoBehaviour {
 				
 				}
 				}
-			}else if (veins_group == _true){
+			}else if (veins_group == true){
 				
 				if (GameObject.Find("Group Veins Toggle")){
 
@@ -568,7 +564,7 @@ public partial class Camera_Script : MonoBehaviour {
 				
 				}
 				}
-			}else if (arteries_group == _true){
+			}else if (arteries_group == true){
 				
 				if (GameObject.Find("Group Arteries Toggle")){
 

@@ -7,8 +7,6 @@ public partial class Camera_Script : MonoBehaviour
 {
 	public virtual void showFilterGroups()
 	{
-		bool a = true;
-		
 		filterGroupsContainerPanel.SetActive(true);
 		
 		load_filterGroupsToggles();
@@ -25,7 +23,7 @@ public partial class Camera_Script : MonoBehaviour
 		
 		((Animator)filterGroupsContainerPanel.GetComponent(typeof(Animator))).Play("FadeInFilter", -1, 0);
 		
-		if(itemSolo == a && modelGroupId != 1)
+		if(itemSolo == true && modelGroupId != 1)
 		{
 			if(GameObject.Find("Group Bones Toggle"))
 	 		((Toggle)GameObject.Find("Group Bones Toggle").GetComponent(typeof(Toggle))).interactable = true;
@@ -53,12 +51,12 @@ public partial class Camera_Script : MonoBehaviour
 	 			((Toggle)GameObject.Find("Group Arteries Pins Toggle").GetComponent(typeof(Toggle))).interactable = false;
 	 		}
  		
-	 		if(bones_group == a)
-				if(muscles_group == a || nerves_group == a || veins_group == a || arteries_group == a)
+	 		if(bones_group == true)
+				if(muscles_group == true || nerves_group == true || veins_group == true || arteries_group == true)
 	 			((Toggle)GameObject.Find("Group Bones Pins Toggle").GetComponent(typeof(Toggle))).isOn = false;
 		}
 		
-		else if(itemSolo == a && modelGroupId == 1)
+		else if(itemSolo == true && modelGroupId == 1)
 		{
 			if(GameObject.Find("Group Bones Toggle"))
 	 		{
@@ -98,7 +96,7 @@ public partial class Camera_Script : MonoBehaviour
 		
 		else if(numberOfVisibleGroups == 1)
 		{
-			if(bones_group == a)
+			if(bones_group == true)
 			{
 				((Toggle)GameObject.Find("Group Bones Toggle").GetComponent(typeof(Toggle))).interactable = false;
 				
@@ -109,7 +107,7 @@ public partial class Camera_Script : MonoBehaviour
 				}
 			}
 			
-			else if(muscles_group == a)
+			else if(muscles_group == true)
 			{
 				((Toggle)GameObject.Find("Group Muscles Toggle").GetComponent(typeof(Toggle))).interactable = false;
 				if(pinsMusclesArray.Length > 0)
@@ -119,7 +117,7 @@ public partial class Camera_Script : MonoBehaviour
 				}
 			}
 			
-			else if(nerves_group == a)
+			else if(nerves_group == true)
 			{
 				((Toggle)GameObject.Find("Group Nerves Toggle").GetComponent(typeof(Toggle))).interactable = false;
 				if(pinsNervesArray.Length > 0)
@@ -129,7 +127,7 @@ public partial class Camera_Script : MonoBehaviour
 				}
 			}
 			
-			else if(veins_group == a)
+			else if(veins_group == true)
 			{
 				((Toggle)GameObject.Find("Group Veins Toggle").GetComponent(typeof(Toggle))).interactable = false;
 				if(pinsVeinsArray.Length > 0)
@@ -139,7 +137,7 @@ public partial class Camera_Script : MonoBehaviour
 				}
 			}
 			
-			else if(arteries_group == a)
+			else if(arteries_group == true)
 			{
 				((Toggle)GameObject.Find("Group Arteries Toggle").GetComponent(typeof(Toggle))).interactable = false;
 				if(pinsArteriesArray.Length > 0)
@@ -232,8 +230,8 @@ public partial class Camera_Script : MonoBehaviour
 				}
 			}
 			
-	 		if(bones_group == a)
-				if(muscles_group == a || nerves_group == a || veins_group == a || arteries_group == a)
+	 		if(bones_group == true)
+				if(muscles_group == true || nerves_group == true || veins_group == true || arteries_group == true)
 					if(!pinsBonesEnabled)
 					{
 						((Toggle)GameObject.Find("Group Bones Pins Toggle").GetComponent(typeof(Toggle))).isOn = false;
@@ -243,12 +241,12 @@ public partial class Camera_Script : MonoBehaviour
 			
 		 	if(bonesModelsVisibleArray.Length > 0)
 		 	{
-	 			if(bonesToggleIsOn == a)
+	 			if(bonesToggleIsOn == true)
 	 			((Toggle)GameObject.Find("Group Bones Toggle").GetComponent(typeof(Toggle))).isOn = true;
 		 		else
 		 		((Toggle)GameObject.Find("Group Bones Toggle").GetComponent(typeof(Toggle))).isOn = false;
 		 			
-	 			if(pinsBonesToggleIsOn == a)
+	 			if(pinsBonesToggleIsOn == true)
 	 			((Toggle)GameObject.Find("Group Bones Pins Toggle").GetComponent(typeof(Toggle))).isOn = true;
 		 		else
 		 		((Toggle)GameObject.Find("Group Bones Pins Toggle").GetComponent(typeof(Toggle))).isOn = false;
@@ -256,24 +254,24 @@ public partial class Camera_Script : MonoBehaviour
 	 		
 		 	if(musclesModelsVisibleArray.Length > 0)
 		 	{
-	 			if(musclesToggleIsOn == a)
+	 			if(musclesToggleIsOn == true)
 	 			((Toggle)GameObject.Find("Group Muscles Toggle").GetComponent(typeof(Toggle))).isOn = true;
 		 		else
 		 		((Toggle)GameObject.Find("Group Muscles Toggle").GetComponent(typeof(Toggle))).isOn = false;
 		 			
-		 		if(pinsMusclesToggleIsOn == a)
+		 		if(pinsMusclesToggleIsOn == true)
 	 			((Toggle)GameObject.Find("Group Muscles Pins Toggle").GetComponent(typeof(Toggle))).isOn = true;
 	 			else
 	 			((Toggle)GameObject.Find("Group Muscles Pins Toggle").GetComponent(typeof(Toggle))).isOn = false;
 		 	}
 		 	if(nervesModelsVisibleArray.Length > 0)
 		 	{
-	 			if(nervesToggleIsOn == a)
+	 			if(nervesToggleIsOn == true)
 	 			((Toggle)GameObject.Find("Group Nerves Toggle").GetComponent(typeof(Toggle))).isOn = true;
 		 		else
 		 		((Toggle)GameObject.Find("Group Nerves Toggle").GetComponent(typeof(Toggle))).isOn = false;
 		 			
-			 	if(pinsNervesToggleIsOn == a)
+			 	if(pinsNervesToggleIsOn == true)
 		 			((Toggle)GameObject.Find("Group Nerves Pins Toggle").GetComponent(typeof(Toggle))).isOn = true;
 			 	else
 			 		((Toggle)GameObject.Find("Group Nerves Pins Toggle").GetComponent(typeof(Toggle))).isOn = false;
@@ -281,12 +279,12 @@ public partial class Camera_Script : MonoBehaviour
 		 		
 		 	if(veinsModelsVisibleArray.Length > 0)
 		 	{
-		 		if(veinsToggleIsOn == a)
+		 		if(veinsToggleIsOn == true)
 		 			((Toggle)GameObject.Find("Group Veins Toggle").GetComponent(typeof(Toggle))).isOn = true;
 			 	else
 			 		((Toggle)GameObject.Find("Group Veins Toggle").GetComponent(typeof(Toggle))).isOn = false;
 			 			
-		 		if(pinsVeinsToggleIsOn == a)
+		 		if(pinsVeinsToggleIsOn == true)
 		 			((Toggle)GameObject.Find("Group Veins Pins Toggle").GetComponent(typeof(Toggle))).isOn = true;
 		 		else
 		 			((Toggle)GameObject.Find("Group Veins Pins Toggle").GetComponent(typeof(Toggle))).isOn = false;
@@ -294,12 +292,12 @@ public partial class Camera_Script : MonoBehaviour
 		 		
 		 	if(arteriesModelsVisibleArray.Length > 0)
 		 	{
-		 		if(arteriesToggleIsOn == a)
+		 		if(arteriesToggleIsOn == true)
 		 			((Toggle)GameObject.Find("Group Arteries Toggle").GetComponent(typeof(Toggle))).isOn = true;
 		 		else
 		 			((Toggle)GameObject.Find("Group Arteries Toggle").GetComponent(typeof(Toggle))).isOn = false;
 		 			
-		 		if(pinsArteriesToggleIsOn == a)
+		 		if(pinsArteriesToggleIsOn == true)
 		 			((Toggle)GameObject.Find("Group Arteries Pins Toggle").GetComponent(typeof(Toggle))).isOn = true;
 		 		else
 		 			((Toggle)GameObject.Find("Group Arteries Pins Toggle").GetComponent(typeof(Toggle))).isOn = false;

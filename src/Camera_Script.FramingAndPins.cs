@@ -7,10 +7,9 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 {
 	public virtual void FrameItem()
 	{
-		bool flag = true;
 		enableAllPovButtons();
 		cameraStartPos = Camera.main.transform.position;
-		if (itemSelected == flag && !itemSolo)
+		if (itemSelected == true && !itemSolo)
 		{
 			modelGroupIdIsolated = modelGroupId;
 			maxBoundingBoxX = hit.collider.GetComponent<Renderer>().bounds.max.x;
@@ -202,7 +201,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 				bonesExtraPins.SetActive(false);
 			}
 		}
-		else if (pinSelected == flag)
+		else if (pinSelected == true)
 		{
 			maxBoundingBoxX = 0.7f;
 			minBoundingBoxX = -0.7f;
@@ -272,11 +271,10 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 
 	public virtual void ShowPins()
 	{
-		bool flag = true;
 		if (!itemSolo)
 		{
 			int num;
-			if (pinsBonesToggleIsOn == flag)
+			if (pinsBonesToggleIsOn == true)
 			{
 				for (num = 0; num < pinsBonesArray.Length; num++)
 				{
@@ -284,7 +282,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 					pinsBonesDiscArray[num].GetComponent<Collider>().enabled = true;
 				}
 			}
-			if (pinsMusclesToggleIsOn == flag)
+			if (pinsMusclesToggleIsOn == true)
 			{
 				for (num = 0; num < pinsMusclesArray.Length; num++)
 				{
@@ -292,7 +290,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 					pinsMusclesDiscArray[num].GetComponent<Collider>().enabled = true;
 				}
 			}
-			if (pinsNervesToggleIsOn == flag)
+			if (pinsNervesToggleIsOn == true)
 			{
 				for (num = 0; num < pinsNervesArray.Length; num++)
 				{
@@ -300,7 +298,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 					pinsNervesDiscArray[num].GetComponent<Collider>().enabled = true;
 				}
 			}
-			if (pinsVeinsToggleIsOn == flag)
+			if (pinsVeinsToggleIsOn == true)
 			{
 				for (num = 0; num < pinsVeinsArray.Length; num++)
 				{
@@ -308,7 +306,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 					pinsVeinsDiscArray[num].GetComponent<Collider>().enabled = true;
 				}
 			}
-			if (pinsArteriesToggleIsOn == flag)
+			if (pinsArteriesToggleIsOn == true)
 			{
 				for (num = 0; num < pinsArteriesArray.Length; num++)
 				{
@@ -318,7 +316,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 			}
 			return;
 		}
-		if (modelGroupIdIsolated == 1 || pinsBonesToggleIsOn == flag)
+		if (modelGroupIdIsolated == 1 || pinsBonesToggleIsOn == true)
 		{
 			for (int num2 = 0; num2 < pinsBonesArray.Length; num2++)
 			{
@@ -403,7 +401,6 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 
 	public virtual void showHidePins()
 	{
-		bool flag = true;
 		if (!pinsVisible)
 		{
 			updatePinScaling = true;
@@ -417,7 +414,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 		pinsVisible = false;
 		((Text)pinsButton.GetComponentInChildren(typeof(Text), true)).text = pinsButtonTextShow;
 		((Image)pinsButton.GetComponent(typeof(Image))).color = new Color(1f, 1f, 1f);
-		if (pinSelected == flag)
+		if (pinSelected == true)
 		{
 			hideDetailsPanel();
 		}
@@ -426,8 +423,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 
 	public virtual void hideSelected()
 	{
-		bool flag = true;
-		if (itemSelected == flag && !itemSolo)
+		if (itemSelected == true && !itemSolo)
 		{
 			ResetColor();
 			GameObject.Find(selectedModelName).SetActive(false);

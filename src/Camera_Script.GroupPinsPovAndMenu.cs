@@ -70,9 +70,8 @@ public partial class Camera_Script : MonoBehaviour
 	
 	public void showHideGroupPins(string groupName)
 	{
-		var isOn = true;
 		Toggle toggle = GameObject.Find ("Group " + groupName + " Pins Toggle").GetComponent (typeof(Toggle)) as Toggle;
-        if (toggle.isOn == isOn) { // If group's pins are visible
+        if (toggle.isOn == true) { // If group's pins are visible
 			if (groupName == "Bones") {
 				groupBonesPinsToggleEnabled = true;
                 pinsBonesToggleIsOn = true;
@@ -94,7 +93,7 @@ public partial class Camera_Script : MonoBehaviour
             (pinsButton.GetComponentInChildren (typeof(Text), true) as Text).text = pinsButtonTextShow;
             (pinsButton.GetComponent (typeof(Image)) as Image).color = new Color (1f, 1f, 1f);
             showHidePins ();
-            if (pinsBonesToggleIsOn == isOn || pinsMusclesToggleIsOn == isOn || pinsNervesToggleIsOn == isOn || pinsVeinsToggleIsOn == isOn || pinsArteriesToggleIsOn == isOn) {
+            if (pinsBonesToggleIsOn == true || pinsMusclesToggleIsOn == true || pinsNervesToggleIsOn == true || pinsVeinsToggleIsOn == true || pinsArteriesToggleIsOn == true) {
                 (pinsButton.GetComponent (typeof(Button)) as Button).interactable = true;
                 (pinsButtonText.GetComponent (typeof(Button)) as Button).interactable = true;
             }
@@ -144,7 +143,6 @@ public partial class Camera_Script : MonoBehaviour
     }
 
     public void createPovButtons() {
-        var isOn = true;
         povPanel.SetActive (true);
         povButtonAll.SetActive (false);
         povButton1.SetActive (false);
@@ -211,27 +209,27 @@ public partial class Camera_Script : MonoBehaviour
         }
         enableAllPovOrthoButtons ();
 
-        if (antView == isOn) { // Disables the button of the orthogonal view currently shown
+        if (antView == true) { // Disables the button of the orthogonal view currently shown
             (povAntButton.GetComponent (typeof(Button)) as Button).interactable = false;
             (povAntButton.GetComponent (typeof(Image)) as Image).color = new Color (1f, 1f, 1f);
             (povAntButtonText.GetComponent (typeof(Text)) as Text).color = new Color (0.25f, 0.25f, 0.25f);
-        } else if (posView == isOn) {
+        } else if (posView == true) {
             (povPosButton.GetComponent (typeof(Button)) as Button).interactable = false;
             (povPosButton.GetComponent (typeof(Image)) as Image).color = new Color (1f, 1f, 1f);
             (povPosButton.GetComponentInChildren (typeof(Text), true) as Text).color = new Color (0.25f, 0.25f, 0.25f);
-        } else if (latView == isOn) {
+        } else if (latView == true) {
             (povLatButton.GetComponent (typeof(Button)) as Button).interactable = false;
             (povLatButton.GetComponent (typeof(Image)) as Image).color = new Color (1f, 1f, 1f);
             (povLatButton.GetComponentInChildren (typeof(Text), true) as Text).color = new Color (0.25f, 0.25f, 0.25f);
-        } else if (medView == isOn) {
+        } else if (medView == true) {
             (povMedButton.GetComponent (typeof(Button)) as Button).interactable = false;
             (povMedButton.GetComponent (typeof(Image)) as Image).color = new Color (1f, 1f, 1f);
             (povMedButton.GetComponentInChildren (typeof(Text), true) as Text).color = new Color (0.25f, 0.25f, 0.25f);
-        } else if (supView == isOn) {
+        } else if (supView == true) {
             (povSupButton.GetComponent (typeof(Button)) as Button).interactable = false;
             (povSupButton.GetComponent (typeof(Image)) as Image).color = new Color (1f, 1f, 1f);
             (povSupButton.GetComponentInChildren (typeof(Text), true) as Text).color = new Color (0.25f, 0.25f, 0.25f);
-        } else if (infView == isOn) {
+        } else if (infView == true) {
             (povInfButton.GetComponent (typeof(Button)) as Button).interactable = false;
             (povInfButton.GetComponent (typeof(Image)) as Image).color = new Color (1f, 1f, 1f);
             (povInfButton.GetComponentInChildren (typeof(Text), true) as Text).color = new Color (0.25f, 0.25f, 0.25f);
@@ -252,16 +250,15 @@ public partial class Camera_Script : MonoBehaviour
     }
 
     public void showPovPanel() {
-        var isOn = true;
         createPovButtons ();
-        if (isTouchDevice == isOn && !(deviceSize >= 5.2f)) { // If is a touch device with a panel size < 5.2 inches diagonal
+        if (isTouchDevice == true && !(deviceSize >= 5.2f)) { // If is a touch device with a panel size < 5.2 inches diagonal
             Component[] pArrayTextObject = null;
             pArrayTextObject = GameObject.Find ("POV Row 2 Panel").GetComponentsInChildren (typeof(Text));
             for (int i = 0; i < pArrayTextObject.Length; i++) {
                 (pArrayTextObject [i].gameObject.GetComponent (typeof(Text)) as Text).enabled = false;
             }
         }
-        if (povButtonAll.activeSelf == isOn) { // It checks if the POV showed belongs to a model taken by a database file with 2 rows of POV buttons (each one with 5 botton with pov icons inside) or with only the first row showing 5 POV buttons
+        if (povButtonAll.activeSelf == true) { // It checks if the POV showed belongs to a model taken by a database file with 2 rows of POV buttons (each one with 5 botton with pov icons inside) or with only the first row showing 5 POV buttons
             (povPanel.GetComponent (typeof(Animator)) as Animator).Play ("POVPanelShow2Rows",-1, 0f);
         } else {
             (povPanel.GetComponent (typeof(Animator)) as Animator).Play ("POVPanelShow1Row",-1, 0f);
@@ -271,8 +268,7 @@ public partial class Camera_Script : MonoBehaviour
     }
 
     public void hidePovPanel() {
-        var isOn = true;
-        if (povButtonAll.activeSelf == isOn) { // It checks if the POV showed belongs to a model taken by a database file with 2 rows of POV buttons (each one with 5 botton with pov icons inside) or with only the first row showing 5 POV buttons
+        if (povButtonAll.activeSelf == true) { // It checks if the POV showed belongs to a model taken by a database file with 2 rows of POV buttons (each one with 5 botton with pov icons inside) or with only the first row showing 5 POV buttons
             (povPanel.GetComponent (typeof(Animator)) as Animator).Play ("POVPanelHide2Rows",-1, 0f);
         } else {
             (povPanel.GetComponent (typeof(Animator)) as Animator).Play ("POVPanelHide1Row",-1, 0f);

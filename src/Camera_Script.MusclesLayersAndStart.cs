@@ -10,9 +10,6 @@ public partial class Camera_Script : MonoBehaviour
 {
 	public virtual void musclesLayerLess()
 	{
-		var moveNextFalse = false;
-		var moveNextTrue = true;
-		
 		deselectAll();
 		unhideAllButton.GetComponent<Button>().interactable = true;
 		unhideAllButtonText.GetComponent<Button>().interactable = true;
@@ -28,7 +25,7 @@ public partial class Camera_Script : MonoBehaviour
 				unhideAll();
 			}else{
 				
-				if(singleLayerMore == moveNextTrue) currentMusclesLayer -= 1;
+				if(singleLayerMore == true) currentMusclesLayer -= 1;
 				singleLayerMore = false;
 				singleLayerLess = true;
 				musclesLayerMoreButton.GetComponent<Button>().interactable = true;
@@ -52,14 +49,14 @@ public partial class Camera_Script : MonoBehaviour
 									musclesModelsVisibleArray[i].SetActive(false);
 									
 									for(i = 0 ; i < musclesModelsHiddenArray.Length ; i++){			
-										if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = moveNextFalse;
+										if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = false;
 									}
 								}						
 							}else if(muscleLayerEnd == currentMusclesLayer){
 								musclesModelsVisibleArray[i].SetActive(true);
 								
 								for(i = 0 ; i < musclesModelsHiddenArray.Length ; i++){			
-									if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = moveNextTrue;
+									if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = true;
 								}						
 								muscleLayerFound = true;	
 							}
@@ -83,7 +80,7 @@ public partial class Camera_Script : MonoBehaviour
 				unhideAll();
 			}else{
 				
-				musclesLayerMoreButton.GetComponent<Button>().interactable = moveNextTrue;
+				musclesLayerMoreButton.GetComponent<Button>().interactable = true;
 
 				currentMusclesLayer -= 1;
 				muscleLayerFound = false;
@@ -101,7 +98,7 @@ public partial class Camera_Script : MonoBehaviour
 							musclesModelsVisibleArray[i].SetActive(false);
 									
 							for(i = 0 ; i < musclesModelsHiddenArray.Length ; i++){			
-								if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = moveNextFalse;
+								if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = false;
 							}				
 							muscleLayerFound = true;
 						}
@@ -109,7 +106,7 @@ public partial class Camera_Script : MonoBehaviour
 				}
 				
 				if(!muscleLayerFound) musclesLayerLess();
-				if(currentMusclesLayer == minMusclesLayer-1) musclesLayerLessButton.GetComponent<Button>().interactable = moveNextFalse;
+				if(currentMusclesLayer == minMusclesLayer-1) musclesLayerLessButton.GetComponent<Button>().interactable = false;
 			}
 		}
 
@@ -118,7 +115,6 @@ public partial class Camera_Script : MonoBehaviour
 	
 	public virtual void musclesLayerMore()
 	{	
-		var moveNextTrue = true;
 		deselectAll();
 		
 		var muscleLayerStart = 0;
@@ -128,7 +124,7 @@ public partial class Camera_Script : MonoBehaviour
 			
 		if(musclesLayersMode == "singleLayer"){
 			
-			if(singleLayerLess == moveNextTrue) currentMusclesLayer += 1;
+			if(singleLayerLess == true) currentMusclesLayer += 1;
 			singleLayerMore = true;
 			singleLayerLess = false;
 			musclesLayerLessButton.GetComponent<Button>().interactable = true;
@@ -150,7 +146,7 @@ public partial class Camera_Script : MonoBehaviour
 							musclesModelsVisibleArray[i].SetActive(true);
 							
 							for(i = 0 ; i < musclesModelsHiddenArray.Length ; i++){					
-								if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = moveNextTrue;
+								if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = true;
 							}							
 							
 						}else{							
@@ -174,7 +170,7 @@ public partial class Camera_Script : MonoBehaviour
 			}
 		}else if(musclesLayersMode == "multiLayers"){
 			
-			musclesLayerLessButton.GetComponent<Button>().interactable = moveNextTrue;	
+			musclesLayerLessButton.GetComponent<Button>().interactable = true;	
 			muscleLayerFound = false;
 			
 			foreach(System.Collections.ArrayList item in musclesLayersArrayList){      
@@ -190,7 +186,7 @@ public partial class Camera_Script : MonoBehaviour
 						musclesModelsVisibleArray[i].SetActive(true);
 						
 						for(i = 0 ; i < musclesModelsHiddenArray.Length ; i++){					
-							if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = moveNextTrue;
+							if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = true;
 						}						
 						
 					}
@@ -227,8 +223,6 @@ public partial class Camera_Script : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		var trueIf = true;
-		
 		if (!SystemInfo.supportsImageEffects)
 			Debug.Log  ("Image effects not supported");
 		if (!SystemInfo.supportsRenderTextures)
@@ -238,7 +232,7 @@ public partial class Camera_Script : MonoBehaviour
 			
 		EventSystem.pixelDragThreshold = (int)(50 * menuSystemsCanvas.scaleFactor);
 	
-		if(PlayerPrefs.HasKey("backgroundColorPref") == trueIf){
+		if(PlayerPrefs.HasKey("backgroundColorPref") == true){
 			backgroundColor = PlayerPrefs.GetInt("backgroundColorPref");
 			chooseBackgroundColor(backgroundColor);
 		}else{
@@ -246,7 +240,7 @@ public partial class Camera_Script : MonoBehaviour
 		}
 
 		// Text translations
-		if(PlayerPrefs.HasKey("langPref") == trueIf){
+		if(PlayerPrefs.HasKey("langPref") == true){
 			lang = PlayerPrefs.GetString("langPref");
 			changeLanguageMain(lang);
 		}else{
@@ -255,7 +249,7 @@ public partial class Camera_Script : MonoBehaviour
 		}
 		Debug.Log("lang: " + Application.systemLanguage.ToString());
 		
-		if(PlayerPrefs.HasKey("lang2Pref") == trueIf){
+		if(PlayerPrefs.HasKey("lang2Pref") == true){
 			lang2 = PlayerPrefs.GetString("lang2Pref");
 			changeLanguageSecondary(lang2);
 		}else{
@@ -263,7 +257,7 @@ public partial class Camera_Script : MonoBehaviour
 			changeLanguageSecondary(lang2);
 		}
 		
-		if(PlayerPrefs.HasKey("helpButtonPressedPref") == trueIf){
+		if(PlayerPrefs.HasKey("helpButtonPressedPref") == true){
 			helpButtonPressed = PlayerPrefs.GetInt("helpButtonPressedPref");
 		}else{
 			helpButtonPressed = 0;
@@ -339,9 +333,7 @@ public partial class Camera_Script : MonoBehaviour
 	
 	public virtual void CalculateUiScale()
 	{
-		var trueIf = true;
-		
-		if(isTouchDevice == trueIf){		
+		if(isTouchDevice == true){		
 			if(Screen.width > Screen.height){
 				screenSmallerSide = Screen.height * 1f;
 			}else{

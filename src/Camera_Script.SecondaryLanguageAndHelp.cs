@@ -528,10 +528,9 @@ public partial class Camera_Script : MonoBehaviour
 	
 	public virtual void showHelp()
 	{
-		bool helpButtonTouchTrue = true;
 		if (isTouchDevice)
 		{
-			if (isTouchDevice != helpButtonTouchTrue)
+			if (isTouchDevice != true)
 			{
 				return;
 			}
@@ -558,8 +557,7 @@ public partial class Camera_Script : MonoBehaviour
 	
 	public virtual void closeHelp()
 	{
-		bool helpCloseButtonTrue = true;
-		if (helpPanel.activeSelf == helpCloseButtonTrue)
+		if (helpPanel.activeSelf == true)
 		{
 			((Animator)(object)helpPanel.GetComponent(typeof(Animator))).Play("FadeOut", -1, 0f);
 			helpVisible = false;
