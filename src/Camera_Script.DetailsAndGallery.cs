@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -24,99 +23,97 @@ public partial class Camera_Script : MonoBehaviour
 		{
 			hideDetailsPanel();
 			ArrayList detailsArrayList = detailsReadDB();
-			foreach (object item in detailsArrayList)
+			foreach (ArrayList line in detailsArrayList)
 			{
-				ArrayList line = (ArrayList)RuntimeServices.Coerce(item, typeof(ArrayList));
 				if (languageMain == "it")
 				{
-					name = (string)RuntimeServices.Coerce(line[1], typeof(string));
+					name = System.Convert.ToString(line[1]);
 				}
 				else if (languageMain == "fr")
 				{
-					name = (string)RuntimeServices.Coerce(line[2], typeof(string));
+					name = System.Convert.ToString(line[2]);
 				}
 				else if (languageMain == "de")
 				{
-					name = (string)RuntimeServices.Coerce(line[3], typeof(string));
+					name = System.Convert.ToString(line[3]);
 				}
 				else if (languageMain == "jp")
 				{
-					name = (string)RuntimeServices.Coerce(line[4], typeof(string));
+					name = System.Convert.ToString(line[4]);
 				}
 				else if (languageMain == "ko")
 				{
-					name = (string)RuntimeServices.Coerce(line[5], typeof(string));
+					name = System.Convert.ToString(line[5]);
 				}
 				else if (languageMain == "zh")
 				{
-					name = (string)RuntimeServices.Coerce(line[6], typeof(string));
+					name = System.Convert.ToString(line[6]);
 				}
 				else if (languageMain == "ru")
 				{
-					name = (string)RuntimeServices.Coerce(line[7], typeof(string));
+					name = System.Convert.ToString(line[7]);
 				}
 				else if (languageMain == "es")
 				{
-					name = (string)RuntimeServices.Coerce(line[8], typeof(string));
+					name = System.Convert.ToString(line[8]);
 				}
 				else if (languageMain == "pt")
 				{
-					name = (string)RuntimeServices.Coerce(line[9], typeof(string));
+					name = System.Convert.ToString(line[9]);
 				}
 				else
 				{
-					name = (string)RuntimeServices.Coerce(line[0], typeof(string));
+					name = System.Convert.ToString(line[0]);
 				}
 			}
 			detailNameText.text = name;
 			if (languageSecondary != languageMain)
 			{
-				foreach (object item2 in detailsArrayList)
+				foreach (ArrayList line in detailsArrayList)
 				{
-					ArrayList line2 = (ArrayList)RuntimeServices.Coerce(item2, typeof(ArrayList));
 					if (languageSecondary == "it")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[1], typeof(string));
+						name2 = System.Convert.ToString(line[1]);
 					}
 					else if (languageSecondary == "fr")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[2], typeof(string));
+						name2 = System.Convert.ToString(line[2]);
 					}
 					else if (languageSecondary == "de")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[3], typeof(string));
+						name2 = System.Convert.ToString(line[3]);
 					}
 					else if (languageSecondary == "jp")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[4], typeof(string));
+						name2 = System.Convert.ToString(line[4]);
 					}
 					else if (languageSecondary == "ko")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[5], typeof(string));
+						name2 = System.Convert.ToString(line[5]);
 					}
 					else if (languageSecondary == "zh")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[6], typeof(string));
+						name2 = System.Convert.ToString(line[6]);
 					}
 					else if (languageSecondary == "ru")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[7], typeof(string));
+						name2 = System.Convert.ToString(line[7]);
 					}
 					else if (languageSecondary == "es")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[8], typeof(string));
+						name2 = System.Convert.ToString(line[8]);
 					}
 					else if (languageSecondary == "pt")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[9], typeof(string));
+						name2 = System.Convert.ToString(line[9]);
 					}
 					else if (languageSecondary == "latin")
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[10], typeof(string));
+						name2 = System.Convert.ToString(line[10]);
 					}
 					else
 					{
-						name2 = (string)RuntimeServices.Coerce(line2[0], typeof(string));
+						name2 = System.Convert.ToString(line[0]);
 					}
 				}
 				detailName2Text.SetActive(true);
@@ -137,99 +134,97 @@ public partial class Camera_Script : MonoBehaviour
 			}
 			hideDetailsPanel();
 			ArrayList detailsPinArrayList = detailsPinReadDB();
-			foreach (object item3 in detailsPinArrayList)
+			foreach (ArrayList line in detailsPinArrayList)
 			{
-				ArrayList line3 = (ArrayList)RuntimeServices.Coerce(item3, typeof(ArrayList));
 				if (languageMain == "it")
 				{
-					name = (string)RuntimeServices.Coerce(line3[1], typeof(string));
+					name = System.Convert.ToString(line[1]);
 				}
 				else if (languageMain == "fr")
 				{
-					name = (string)RuntimeServices.Coerce(line3[2], typeof(string));
+					name = System.Convert.ToString(line[2]);
 				}
 				else if (languageMain == "de")
 				{
-					name = (string)RuntimeServices.Coerce(line3[3], typeof(string));
+					name = System.Convert.ToString(line[3]);
 				}
 				else if (languageMain == "jp")
 				{
-					name = (string)RuntimeServices.Coerce(line3[4], typeof(string));
+					name = System.Convert.ToString(line[4]);
 				}
 				else if (languageMain == "ko")
 				{
-					name = (string)RuntimeServices.Coerce(line3[5], typeof(string));
+					name = System.Convert.ToString(line[5]);
 				}
 				else if (languageMain == "zh")
 				{
-					name = (string)RuntimeServices.Coerce(line3[6], typeof(string));
+					name = System.Convert.ToString(line[6]);
 				}
 				else if (languageMain == "ru")
 				{
-					name = (string)RuntimeServices.Coerce(line3[7], typeof(string));
+					name = System.Convert.ToString(line[7]);
 				}
 				else if (languageMain == "es")
 				{
-					name = (string)RuntimeServices.Coerce(line3[8], typeof(string));
+					name = System.Convert.ToString(line[8]);
 				}
 				else if (languageMain == "pt")
 				{
-					name = (string)RuntimeServices.Coerce(line3[9], typeof(string));
+					name = System.Convert.ToString(line[9]);
 				}
 				else
 				{
-					name = (string)RuntimeServices.Coerce(line3[0], typeof(string));
+					name = System.Convert.ToString(line[0]);
 				}
 			}
 			detailNameText.text = name;
 			if (languageSecondary != languageMain)
 			{
-				foreach (object item4 in detailsPinArrayList)
+				foreach (ArrayList line in detailsPinArrayList)
 				{
-					ArrayList line4 = (ArrayList)RuntimeServices.Coerce(item4, typeof(ArrayList));
 					if (languageSecondary == "it")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[1], typeof(string));
+						name2 = System.Convert.ToString(line[1]);
 					}
 					else if (languageSecondary == "fr")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[2], typeof(string));
+						name2 = System.Convert.ToString(line[2]);
 					}
 					else if (languageSecondary == "de")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[3], typeof(string));
+						name2 = System.Convert.ToString(line[3]);
 					}
 					else if (languageSecondary == "jp")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[4], typeof(string));
+						name2 = System.Convert.ToString(line[4]);
 					}
 					else if (languageSecondary == "ko")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[5], typeof(string));
+						name2 = System.Convert.ToString(line[5]);
 					}
 					else if (languageSecondary == "zh")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[6], typeof(string));
+						name2 = System.Convert.ToString(line[6]);
 					}
 					else if (languageSecondary == "ru")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[7], typeof(string));
+						name2 = System.Convert.ToString(line[7]);
 					}
 					else if (languageSecondary == "es")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[8], typeof(string));
+						name2 = System.Convert.ToString(line[8]);
 					}
 					else if (languageSecondary == "pt")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[9], typeof(string));
+						name2 = System.Convert.ToString(line[9]);
 					}
 					else if (languageSecondary == "latin")
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[10], typeof(string));
+						name2 = System.Convert.ToString(line[10]);
 					}
 					else
 					{
-						name2 = (string)RuntimeServices.Coerce(line4[0], typeof(string));
+						name2 = System.Convert.ToString(line[0]);
 					}
 				}
 				detailName2Text.SetActive(true);
@@ -297,50 +292,49 @@ public partial class Camera_Script : MonoBehaviour
 		}
 		List<int> galleryIdList = new List<int>();
 		List<string> galleryLabelList = new List<string>();
-		foreach (object item in galleryArrayList)
+		foreach (ArrayList line in galleryArrayList)
 		{
-			ArrayList line = (ArrayList)RuntimeServices.Coerce(item, typeof(ArrayList));
-			int galleryId = RuntimeServices.UnboxInt32(line[0]);
+			int galleryId = System.Convert.ToInt32(line[0]);
 			string galleryLabel = null;
 			if (languageSecondary == "it")
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[2], typeof(string));
+				galleryLabel = System.Convert.ToString(line[2]);
 			}
 			else if (languageSecondary == "fr")
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[3], typeof(string));
+				galleryLabel = System.Convert.ToString(line[3]);
 			}
 			else if (languageSecondary == "de")
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[4], typeof(string));
+				galleryLabel = System.Convert.ToString(line[4]);
 			}
 			else if (languageSecondary == "jp")
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[5], typeof(string));
+				galleryLabel = System.Convert.ToString(line[5]);
 			}
 			else if (languageSecondary == "ko")
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[6], typeof(string));
+				galleryLabel = System.Convert.ToString(line[6]);
 			}
 			else if (languageSecondary == "zh")
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[7], typeof(string));
+				galleryLabel = System.Convert.ToString(line[7]);
 			}
 			else if (languageSecondary == "ru")
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[8], typeof(string));
+				galleryLabel = System.Convert.ToString(line[8]);
 			}
 			else if (languageSecondary == "es")
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[9], typeof(string));
+				galleryLabel = System.Convert.ToString(line[9]);
 			}
 			else if (languageSecondary == "pt")
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[10], typeof(string));
+				galleryLabel = System.Convert.ToString(line[10]);
 			}
 			else
 			{
-				galleryLabel = (string)RuntimeServices.Coerce(line[1], typeof(string));
+				galleryLabel = System.Convert.ToString(line[1]);
 			}
 			galleryIdList.Add(galleryId);
 			galleryLabelList.Add(galleryLabel);

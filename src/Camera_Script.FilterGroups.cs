@@ -17,7 +17,7 @@ public partial class Camera_Script : MonoBehaviour {
 		
 		foreach (System.Collections.ArrayList group in allGroups){
 			
-			var groupEngID = Boo.Lang.Runtime.RuntimeServices.UnboxInt32( group[0]);
+			var groupEngID = System.Convert.ToInt32(group[0]);
 
 		
 			
@@ -92,15 +92,15 @@ public partial class Camera_Script : MonoBehaviour {
 
 		for (int i = 0; i < groupsEngIds.length; i++){
 			
-			if ( ((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(groupsEngIds[i], 1)) && (UnityScript.Lang.Extensions.get_length(bonesModelsVisibleArray) > 0)) || ( (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(groupsEngIds[i], 2)) && (UnityScript.Lang.Extensions.get_length(musclesModelsVisibleArray) > 0))
-			    || ( (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(groupsEngIds[i], 4)) && (UnityScript.Lang.Extensions.get_length(veinsModelsVisibleArray) > 0)) || (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(groupsEngIds[i], 5)) && (UnityScript.Lang.Extensions.get_length(arteriesModelsVisibleArray) > 0)
-			    || ((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(groupsEngIds[i], 6)) && (UnityScript.Lang.Extensions.get_length(nervesModelsVisibleArray) > 0))   ){
+			if ( (((int)groupsEngIds[i] == 1) && (bonesModelsVisibleArray.Length > 0)) || ( ((int)groupsEngIds[i] == 2) && (musclesModelsVisibleArray.Length > 0))
+			    || ( ((int)groupsEngIds[i] == 4) && (veinsModelsVisibleArray.Length > 0)) || ((int)groupsEngIds[i] == 5) && (arteriesModelsVisibleArray.Length > 0)
+			    || (((int)groupsEngIds[i] == 6) && (nervesModelsVisibleArray.Length > 0))   ){
 
 				var groupName =  (string)groupsNames[i];
 
 				groupSlugForGroupName = (string)groupsSlugs[i];
 				
-				var currentGroupCode = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(groupsEngIds[i]);
+				var currentGroupCode = (int)groupsEngIds[i];
 				
 				var groupRow = UnityEngine.Object.Instantiate(filterGroupRowPanel);
 				groupRow.transform.SetParent(filterGroupsPanel.transform, false);
@@ -148,9 +148,9 @@ public partial class Camera_Script : MonoBehaviour {
 		
 		
 		//gestione toggle pins group
-		if ( ((bones_group == true) && (UnityScript.Lang.Extensions.get_length(pinsBonesArray) > 0)) || ( (muscles_group == true) && (UnityScript.Lang.Extensions.get_length(pinsMusclesArray) > 0))
-		    || ( (nerves_group == true) && (UnityScript.Lang.Extensions.get_length(pinsNervesArray) > 0)) || ( (veins_group == true) && (UnityScript.Lang.Extensions.get_length(pinsVeinsArray) > 0))
-		    || (arteries_group == true) && (UnityScript.Lang.Extensions.get_length(pinsArteriesArray) > 0)){
+		if ( ((bones_group == true) && (pinsBonesArray.Length > 0)) || ( (muscles_group == true) && (pinsMusclesArray.Length > 0))
+		    || ( (nerves_group == true) && (pinsNervesArray.Length > 0)) || ( (veins_group == true) && (pinsVeinsArray.Length > 0))
+		    || (arteries_group == true) && (pinsArteriesArray.Length > 0)){
 			
 			pinsButton.GetComponent<Button>().interactable = true;
 			
@@ -206,7 +206,7 @@ public partial class Camera_Script : MonoBehaviour {
 				bones_group = true;
 				bonesToggleIsOn = true;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsBonesArray) > 0){
+				if (pinsBonesArray.Length > 0){
 					var pinsBtnTog = (Toggle)GameObject.Find("Group Bones Pins Toggle").GetComponent(typeof(Toggle));
 					 pinsBtnTog.interactable = true;
 					 groupBonesPinsToggleEnabled = true;
@@ -235,7 +235,7 @@ public partial class Camera_Script : MonoBehaviour {
 					_currentMusclesLayerButtonScript.interactable = true;
 				}
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsMusclesArray) > 0){ 
+				if (pinsMusclesArray.Length > 0){ 
 					var pinsBtnTog = (Toggle)GameObject.Find("Group Muscles Pins Toggle").GetComponent(typeof(Toggle));
 					 pinsBtnTog.interactable = true;
 					 groupMusclesPinsToggleEnabled = true;
@@ -247,7 +247,7 @@ public partial class Camera_Script : MonoBehaviour {
 				nervesToggleIsOn = true;
 				
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsNervesArray) > 0){
+				if (pinsNervesArray.Length > 0){
 				var pinsBtnTog = (Toggle)GameObject.Find("Group Nerves Pins Toggle").GetComponent(typeof(Toggle));
 				 pinsBtnTog.interactable = true;
 				 groupNervesPinsToggleEnabled = true;
@@ -258,7 +258,7 @@ public partial class Camera_Script : MonoBehaviour {
 				veins_group = true;
 				veinsToggleIsOn = true;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsVeinsArray) > 0){
+				if (pinsVeinsArray.Length > 0){
 				var pinsBtnTog = (Toggle)GameObject.Find("Group Veins Pins Toggle").GetComponent(typeof(Toggle));
 				 pinsBtnTog.interactable = true;
 				 groupVeinsPinsToggleEnabled = true;
@@ -269,7 +269,7 @@ public partial class Camera_Script : MonoBehaviour {
 					arteries_group = true;
 					arteriesToggleIsOn = true;
 
-					if (UnityScript.Lang.Extensions.get_length(pinsArteriesArray) > 0){
+					if (pinsArteriesArray.Length > 0){
 					     var pinsBtnTog = (Toggle)GameObject.Find("Group Arteries Pins Toggle").GetComponent(typeof(Toggle));
 					     pinsBtnTog.interactable = true;
 						 groupArteriesPinsToggleEnabled = true;
@@ -436,7 +436,7 @@ public partial class Camera_Script : MonoBehaviour {
 				    var	grBonesTog = (Toggle)GameObject.Find("Group Bones Toggle").GetComponent(typeof(Toggle));
 					grBonesTog.interactable = true;
 					
-					if (UnityScript.Lang.Extensions.get_length(pinsBonesArray) > 0){
+					if (pinsBonesArray.Length > 0){
 					    var pinsBtnTog = (Toggle)GameObject.Find("Group Bones Pins Toggle").GetComponent(typeof(Toggle));
 					    pinsBtnTog.interactable = true;
 						groupBonesPinsToggleEnabled = true;
@@ -449,7 +449,7 @@ public partial class Camera_Script : MonoBehaviour {
 					var grMusclesTog = (Toggle)GameObject.Find("Group Muscles Toggle").GetComponent(typeof(Toggle));
 					grMusclesTog.interactable = true;
 					
-				if (UnityScript.Lang.Extensions.get_length(pinsMusclesArray) > 0){	
+				if (pinsMusclesArray.Length > 0){	
 					var pinsBtnTog =  (Toggle)GameObject.Find("Group Muscles Pins Toggle").GetComponent(typeof(Toggle));
 					pinsBtnTog.interactable = true;
 					groupMusclesPinsToggleEnabled = true;
@@ -463,7 +463,7 @@ public partial class Camera_Script : MonoBehaviour {
 					var grNervesTog = (Toggle)GameObject.Find("Group Nerves Toggle").GetComponent(typeof(Toggle));
 					grNervesTog.interactable = true;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsNervesArray) > 0){
+				if (pinsNervesArray.Length > 0){
 					
 					var pinsBtnTog =  (Toggle)GameObject.Find("Group Nerves Pins Toggle").GetComponent(typeof(Toggle));
 					pinsBtnTog.interactable = true;
@@ -478,7 +478,7 @@ public partial class Camera_Script : MonoBehaviour {
 					var grVeinsTog =	(Toggle)GameObject.Find("Group Veins Toggle").GetComponent(typeof(Toggle));
 					grVeinsTog.interactable = true;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsVeinsArray) > 0){
+				if (pinsVeinsArray.Length > 0){
 					
 					var pinsBtnTog =  (Toggle)GameObject.Find("Group Veins Pins Toggle").GetComponent(typeof(Toggle));
 					pinsBtnTog.interactable = true;
@@ -493,7 +493,7 @@ public partial class Camera_Script : MonoBehaviour {
 					var grArteriesTog =  (Toggle)GameObject.Find("Group Arteries Toggle").GetComponent(typeof(Toggle));
 					grArteriesTog.interactable = true;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsArteriesArray) > 0){
+				if (pinsArteriesArray.Length > 0){
 
 					var pinsBtnTog = (Toggle)GameObject.Find("Group Arteries Pins Toggle").GetComponent(typeof(Toggle));
 					pinsBtnTog.interactable = true;
@@ -509,7 +509,7 @@ public partial class Camera_Script : MonoBehaviour {
 					var  grBonesTog =	(Toggle)GameObject.Find("Group Bones Toggle").GetComponent(typeof(Toggle));
 				grBonesTog.interactable = false;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsBonesArray) > 0){
+				if (pinsBonesArray.Length > 0){
 					var pinsBtnTog =  (Toggle)GameObject.Find("Group Bones Pins Toggle").GetComponent(typeof(Toggle));
 					pinsBtnTog.interactable = true;
 					groupBonesPinsToggleEnabled = true;
@@ -524,7 +524,7 @@ public partial class Camera_Script : MonoBehaviour {
 					var grMusclesTog = (Toggle)GameObject.Find("Group Muscles Toggle").GetComponent(typeof(Toggle));
 					grMusclesTog.interactable = false;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsMusclesArray) > 0){
+				if (pinsMusclesArray.Length > 0){
 					
 					var pinsBtnTog =  (Toggle)GameObject.Find("Group Muscles Pins Toggle").GetComponent(typeof(Toggle));
 					pinsBtnTog.interactable = true;
@@ -540,7 +540,7 @@ public partial class Camera_Script : MonoBehaviour {
 					var grNervesTog =	(Toggle)GameObject.Find("Group Nerves Toggle").GetComponent(typeof(Toggle));
 					grNervesTog.interactable = false;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsNervesArray) > 0){
+				if (pinsNervesArray.Length > 0){
 					
 					var pinsBtnTog =  (Toggle)GameObject.Find("Group Nerves Pins Toggle").GetComponent(typeof(Toggle));
 					pinsBtnTog.interactable = true;
@@ -556,7 +556,7 @@ public partial class Camera_Script : MonoBehaviour {
 					var grVeinsTog =   (Toggle)GameObject.Find("Group Veins Toggle").GetComponent(typeof(Toggle));
                     grVeinsTog.interactable = false;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsVeinsArray) > 0){
+				if (pinsVeinsArray.Length > 0){
 					
 					var pinsBtnTog =  (Toggle)GameObject.Find("Group Veins Pins Toggle").GetComponent(typeof(Toggle));
 					pinsBtnTog.interactable = true;
@@ -572,7 +572,7 @@ public partial class Camera_Script : MonoBehaviour {
 					var grArteriesTog =   (Toggle)GameObject.Find("Group Arteries Toggle").GetComponent(typeof(Toggle));
 					grArteriesTog.interactable = false;
 				
-				if (UnityScript.Lang.Extensions.get_length(pinsArteriesArray) > 0){
+				if (pinsArteriesArray.Length > 0){
 					
 					var pinsBtnTog = (Toggle)GameObject.Find("Group Arteries Pins Toggle").GetComponent(typeof(Toggle));
 					pinsBtnTog.interactable = true;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 public partial class Camera_Script : UnityEngine.MonoBehaviour
 {
@@ -436,7 +435,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 			selectedHiddenModelsArray.Add(text);
 			for (int i = 0; i < allVisibleModelsArray.length; i++)
 			{
-				if (RuntimeServices.EqualityOperator(allVisibleModelsArray[i], GameObject.Find(text)))
+				if ((GameObject)allVisibleModelsArray[i] == GameObject.Find(text))
 				{
 					allVisibleModelsArray.RemoveAt(i);
 				}

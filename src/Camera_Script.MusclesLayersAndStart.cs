@@ -4,7 +4,6 @@ using UnityEngine.EventSystems;
 using Mono.Data.Sqlite;
 using System.Data;
 using System.Text;
-using Boo.Lang.Runtime;
 
 public partial class Camera_Script : MonoBehaviour
 {
@@ -32,8 +31,8 @@ public partial class Camera_Script : MonoBehaviour
 				muscleLayerFound = false;
 				
 				foreach(System.Collections.ArrayList item in musclesLayersArrayList){      
-					muscleLayerStart = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(item[0]);
-					muscleLayerEnd = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(item[1]);         
+					muscleLayerStart = System.Convert.ToInt32(item[0]);
+					muscleLayerEnd = System.Convert.ToInt32(item[1]);         
 					
 					for(var i = 0 ; i < musclesModelsVisibleArray.Length ; i++){
 					
@@ -86,8 +85,8 @@ public partial class Camera_Script : MonoBehaviour
 				muscleLayerFound = false;
 				
 				foreach(System.Collections.ArrayList item in musclesLayersArrayList){      
-					muscleLayerStart = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(item[0]);
-					muscleLayerEnd = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(item[1]);         
+					muscleLayerStart = System.Convert.ToInt32(item[0]);
+					muscleLayerEnd = System.Convert.ToInt32(item[1]);         
 					
 					for(var i = 0 ; i < musclesModelsVisibleArray.Length ; i++){
 					
@@ -132,8 +131,8 @@ public partial class Camera_Script : MonoBehaviour
 			muscleLayerFound = false;
 			
 			foreach(System.Collections.ArrayList item in musclesLayersArrayList){      
-				muscleLayerStart = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(item[0]);
-				muscleLayerEnd = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(item[1]);         
+				muscleLayerStart = System.Convert.ToInt32(item[0]);
+				muscleLayerEnd = System.Convert.ToInt32(item[1]);         
 				for(var i = 0 ; i < musclesModelsVisibleArray.Length ; i++){
 				
 					tempString1 = musclesModelsVisibleArray[i].name;
@@ -174,8 +173,8 @@ public partial class Camera_Script : MonoBehaviour
 			muscleLayerFound = false;
 			
 			foreach(System.Collections.ArrayList item in musclesLayersArrayList){      
-				muscleLayerStart = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(item[0]);
-				muscleLayerEnd   = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(item[1]);         
+				muscleLayerStart = System.Convert.ToInt32(item[0]);
+				muscleLayerEnd   = System.Convert.ToInt32(item[1]);         
 				for(var i = 0 ; i < musclesModelsVisibleArray.Length ; i++){
 				
 					tempString1 = musclesModelsVisibleArray[i].name;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityScript.Lang;
@@ -13,7 +12,7 @@ public partial class Camera_Script : MonoBehaviour
 		string address = string.Empty;
 		string subject = WWW.EscapeURL(shareEmailSubjectText).Replace("+", "%20");
 		string body = WWW.EscapeURL(shareEmailBodyText).Replace("+", "%20");
-		Application.OpenURL(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("mailto:", address), "?subject="), subject), "&body="), body));
+		Application.OpenURL("mailto:" + address + "?subject=" + subject + "&body=" + body);
 	}
 
 	public virtual void shareRateThisApp()
@@ -219,8 +218,8 @@ public partial class Camera_Script : MonoBehaviour
 			int appId = Convert.ToInt32(appIds[i]);
 			string appName = Convert.ToString(appNames[i]);
 			string appType = Convert.ToString(appTypes[i]);
-			Debug.Log(RuntimeServices.op_Addition("appType : ", appType));
-			if ((RuntimeServices.EqualityOperator(appNames[i], appShortName) && appType == "Full" && appVersionType == "Lite") || (!RuntimeServices.EqualityOperator(appNames[i], appShortName)))
+			Debug.Log("appType : " + appType);
+			if ((appName == appShortName && appType == "Full" && appVersionType == "Lite") || (appName != appShortName))
 			{
 				GameObject appPanel = Instantiate<GameObject>(storeAppPanel);
 				appPanel.transform.SetParent(storeContentPanel.transform, false);
@@ -228,7 +227,7 @@ public partial class Camera_Script : MonoBehaviour
 				Button button = (Button) buttonObject.GetComponent(typeof(Button));
 				AddListenerOpenAppStore(button, appId);
 				button.transform.SetParent(appPanel.transform, false);
-				((Image) button.GetComponent(typeof(Image))).sprite = (Resources.Load(RuntimeServices.op_Addition("UI/Store Images/Store_Img_", appId), typeof(Sprite)) as Sprite);
+				((Image) button.GetComponent(typeof(Image))).sprite = (Resources.Load("UI/Store Images/Store_Img_" + appId, typeof(Sprite)) as Sprite);
 
 				Text buttonText = Instantiate<Text>(storeButtonText);
 				buttonText.transform.SetParent(buttonObject.transform, false);
@@ -309,7 +308,7 @@ public partial class Camera_Script : MonoBehaviour
 				}
 			}
 		}
-		Debug.Log(RuntimeServices.op_Addition("Screen.width: ", Screen.width));
+		Debug.Log("Screen.width: " + Screen.width);
 		if (Screen.width < Screen.height)
 		{
 			dragSpeedTouch = target;
@@ -322,8 +321,8 @@ public partial class Camera_Script : MonoBehaviour
 
 	public virtual void FramePov(int pov_n, int povButtonN)
 	{
-		Debug.Log(RuntimeServices.op_Addition("pov_n: ", pov_n));
-		GameObject pov = GameObject.Find(RuntimeServices.op_Addition("Pov_", pov_n));
+		Debug.Log("pov_n: " + pov_n);
+		GameObject pov = GameObject.Find("Pov_" + pov_n);
 		cameraStartPos = Camera.main.transform.position;
 		maxBoundingBoxX = pov.GetComponent<Renderer>().bounds.max.x;
 		minBoundingBoxX = pov.GetComponent<Renderer>().bounds.min.x;

@@ -575,11 +575,11 @@ public partial class Camera_Script : MonoBehaviour
 	
 	public virtual void shareWebsiteOnFacebook()
 	{
-		Application.OpenURL(Boo.Lang.Runtime.RuntimeServices.op_Addition("https://www.facebook.com/sharer/sharer.php?u=", ((string)System.Uri.EscapeUriString("www.sample-studio.example"))));
+		Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=" + System.Uri.EscapeUriString("www.sample-studio.example"));
 	}
 	
 	public virtual void shareWebsiteOnTwitter()
 	{
-		Application.OpenURL(Boo.Lang.Runtime.RuntimeServices.op_Addition("http://twitter.com/home?status=", ((string)System.Uri.EscapeUriString("www.sample-studio.example"))));
+		Application.OpenURL("http://twitter.com/home?status=" + System.Uri.EscapeUriString("www.sample-studio.example"));
 	}
 }
