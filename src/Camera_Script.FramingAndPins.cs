@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -31,96 +30,96 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 			unhideAllButtonText.GetComponent<Button>().interactable = true;
 			hideButton.GetComponent<Button>().interactable = false;
 			hideButtonText.GetComponent<Button>().interactable = false;
-			int num2;
+			int i;
 			if (modelGroupId == 1)
 			{
-				for (num2 = 0; num2 < bonesModelsVisibleArray.Length; num2++)
+				for (i = 0; i < bonesModelsVisibleArray.Length; i++)
 				{
-					string name = bonesModelsVisibleArray[num2].name;
+					string name = bonesModelsVisibleArray[i].name;
 					if (name != selectedModelName)
 					{
-						bonesModelsVisibleArray[num2].SetActive(false);
+						bonesModelsVisibleArray[i].SetActive(false);
 					}
 				}
 			}
-			for (num2 = 0; num2 < musclesModelsVisibleArray.Length; num2++)
+			for (i = 0; i < musclesModelsVisibleArray.Length; i++)
 			{
-				string name2 = musclesModelsVisibleArray[num2].name;
-				if (name2 != selectedModelName)
+				string name = musclesModelsVisibleArray[i].name;
+				if (name != selectedModelName)
 				{
-					musclesModelsVisibleArray[num2].SetActive(false);
+					musclesModelsVisibleArray[i].SetActive(false);
 				}
 			}
-			for (num2 = 0; num2 < nervesModelsVisibleArray.Length; num2++)
+			for (i = 0; i < nervesModelsVisibleArray.Length; i++)
 			{
-				string name3 = nervesModelsVisibleArray[num2].name;
-				if (name3 != selectedModelName)
+				string name = nervesModelsVisibleArray[i].name;
+				if (name != selectedModelName)
 				{
-					nervesModelsVisibleArray[num2].SetActive(false);
+					nervesModelsVisibleArray[i].SetActive(false);
 				}
 			}
-			for (num2 = 0; num2 < veinsModelsVisibleArray.Length; num2++)
+			for (i = 0; i < veinsModelsVisibleArray.Length; i++)
 			{
-				string name4 = veinsModelsVisibleArray[num2].name;
-				if (name4 != selectedModelName)
+				string name = veinsModelsVisibleArray[i].name;
+				if (name != selectedModelName)
 				{
-					veinsModelsVisibleArray[num2].SetActive(false);
+					veinsModelsVisibleArray[i].SetActive(false);
 				}
 			}
-			for (num2 = 0; num2 < arteriesModelsVisibleArray.Length; num2++)
+			for (i = 0; i < arteriesModelsVisibleArray.Length; i++)
 			{
-				string name5 = arteriesModelsVisibleArray[num2].name;
-				if (name5 != selectedModelName)
+				string name = arteriesModelsVisibleArray[i].name;
+				if (name != selectedModelName)
 				{
-					arteriesModelsVisibleArray[num2].SetActive(false);
+					arteriesModelsVisibleArray[i].SetActive(false);
 				}
 			}
 			if (modelGroupId == 1)
 			{
-				for (num2 = 0; num2 < bonesModelsHiddenArray.Length; num2++)
+				for (i = 0; i < bonesModelsHiddenArray.Length; i++)
 				{
-					string name6 = bonesModelsHiddenArray[num2].name;
-					string left = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
-					if (name6 != left)
+					string name = bonesModelsHiddenArray[i].name;
+					string selectedHiddenName = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
+					if (name != selectedHiddenName)
 					{
-						bonesModelsHiddenArray[num2].GetComponent<Collider>().enabled = false;
+						bonesModelsHiddenArray[i].GetComponent<Collider>().enabled = false;
 					}
 				}
 			}
-			for (num2 = 0; num2 < musclesModelsHiddenArray.Length; num2++)
+			for (i = 0; i < musclesModelsHiddenArray.Length; i++)
 			{
-				string name7 = musclesModelsHiddenArray[num2].name;
-				string left2 = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
-				if (name7 != left2)
+				string name = musclesModelsHiddenArray[i].name;
+				string selectedHiddenName = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
+				if (name != selectedHiddenName)
 				{
-					musclesModelsHiddenArray[num2].GetComponent<Collider>().enabled = false;
+					musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = false;
 				}
 			}
-			for (num2 = 0; num2 < nervesModelsHiddenArray.Length; num2++)
+			for (i = 0; i < nervesModelsHiddenArray.Length; i++)
 			{
-				string name8 = nervesModelsHiddenArray[num2].name;
-				string left3 = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
-				if (name8 != left3)
+				string name = nervesModelsHiddenArray[i].name;
+				string selectedHiddenName = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
+				if (name != selectedHiddenName)
 				{
-					nervesModelsHiddenArray[num2].GetComponent<Collider>().enabled = false;
+					nervesModelsHiddenArray[i].GetComponent<Collider>().enabled = false;
 				}
 			}
-			for (num2 = 0; num2 < veinsModelsHiddenArray.Length; num2++)
+			for (i = 0; i < veinsModelsHiddenArray.Length; i++)
 			{
-				string name9 = veinsModelsHiddenArray[num2].name;
-				string left4 = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
-				if (name9 != left4)
+				string name = veinsModelsHiddenArray[i].name;
+				string selectedHiddenName = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
+				if (name != selectedHiddenName)
 				{
-					veinsModelsHiddenArray[num2].GetComponent<Collider>().enabled = false;
+					veinsModelsHiddenArray[i].GetComponent<Collider>().enabled = false;
 				}
 			}
-			for (num2 = 0; num2 < arteriesModelsHiddenArray.Length; num2++)
+			for (i = 0; i < arteriesModelsHiddenArray.Length; i++)
 			{
-				string name10 = arteriesModelsHiddenArray[num2].name;
-				string left5 = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
-				if (name10 != left5)
+				string name = arteriesModelsHiddenArray[i].name;
+				string selectedHiddenName = colliderName.Substring(0, 5) + "H" + selectedModelIdString;
+				if (name != selectedHiddenName)
 				{
-					arteriesModelsHiddenArray[num2].GetComponent<Collider>().enabled = false;
+					arteriesModelsHiddenArray[i].GetComponent<Collider>().enabled = false;
 				}
 			}
 			HidePins();
@@ -128,11 +127,11 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 			pinsButtonText.GetComponent<Button>().interactable = false;
 			if (modelGroupId == 1)
 			{
-				for (num2 = 0; num2 < pinsBonesArray.Length; num2++)
+				for (i = 0; i < pinsBonesArray.Length; i++)
 				{
-					pinsBonesArray[num2].SetActive(true);
-					pinsBonesDiscArray[num2].GetComponent<Collider>().enabled = true;
-					if (pinsBonesArray[num2].activeInHierarchy)
+					pinsBonesArray[i].SetActive(true);
+					pinsBonesDiscArray[i].GetComponent<Collider>().enabled = true;
+					if (pinsBonesArray[i].activeInHierarchy)
 					{
 						pinsButton.GetComponent<Button>().interactable = true;
 						pinsButtonText.GetComponent<Button>().interactable = true;
@@ -141,11 +140,11 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 			}
 			if (modelGroupId == 2)
 			{
-				for (num2 = 0; num2 < pinsMusclesArray.Length; num2++)
+				for (i = 0; i < pinsMusclesArray.Length; i++)
 				{
-					pinsMusclesArray[num2].SetActive(true);
-					pinsMusclesDiscArray[num2].GetComponent<Collider>().enabled = true;
-					if (pinsMusclesArray[num2].activeInHierarchy)
+					pinsMusclesArray[i].SetActive(true);
+					pinsMusclesDiscArray[i].GetComponent<Collider>().enabled = true;
+					if (pinsMusclesArray[i].activeInHierarchy)
 					{
 						pinsButton.GetComponent<Button>().interactable = true;
 						pinsButtonText.GetComponent<Button>().interactable = true;
@@ -154,11 +153,11 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 			}
 			if (modelGroupId == 6)
 			{
-				for (num2 = 0; num2 < pinsNervesArray.Length; num2++)
+				for (i = 0; i < pinsNervesArray.Length; i++)
 				{
-					pinsNervesArray[num2].SetActive(true);
-					pinsNervesDiscArray[num2].GetComponent<Collider>().enabled = true;
-					if (pinsNervesArray[num2].activeInHierarchy)
+					pinsNervesArray[i].SetActive(true);
+					pinsNervesDiscArray[i].GetComponent<Collider>().enabled = true;
+					if (pinsNervesArray[i].activeInHierarchy)
 					{
 						pinsButton.GetComponent<Button>().interactable = true;
 						pinsButtonText.GetComponent<Button>().interactable = true;
@@ -167,11 +166,11 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 			}
 			if (modelGroupId == 4)
 			{
-				for (num2 = 0; num2 < pinsVeinsArray.Length; num2++)
+				for (i = 0; i < pinsVeinsArray.Length; i++)
 				{
-					pinsVeinsArray[num2].SetActive(true);
-					pinsVeinsDiscArray[num2].GetComponent<Collider>().enabled = true;
-					if (pinsVeinsArray[num2].activeInHierarchy)
+					pinsVeinsArray[i].SetActive(true);
+					pinsVeinsDiscArray[i].GetComponent<Collider>().enabled = true;
+					if (pinsVeinsArray[i].activeInHierarchy)
 					{
 						pinsButton.GetComponent<Button>().interactable = true;
 						pinsButtonText.GetComponent<Button>().interactable = true;
@@ -180,11 +179,11 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 			}
 			if (modelGroupId == 5)
 			{
-				for (num2 = 0; num2 < pinsArteriesArray.Length; num2++)
+				for (i = 0; i < pinsArteriesArray.Length; i++)
 				{
-					pinsArteriesArray[num2].SetActive(true);
-					pinsArteriesDiscArray[num2].GetComponent<Collider>().enabled = true;
-					if (pinsArteriesArray[num2].activeInHierarchy)
+					pinsArteriesArray[i].SetActive(true);
+					pinsArteriesDiscArray[i].GetComponent<Collider>().enabled = true;
+					if (pinsArteriesArray[i].activeInHierarchy)
 					{
 						pinsButton.GetComponent<Button>().interactable = true;
 						pinsButtonText.GetComponent<Button>().interactable = true;
@@ -217,7 +216,7 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 	public virtual void calculateFOV()
 	{
 		vFOV = Camera.main.fieldOfView;
-		vFOVInRads = vFOV * ((float)Math.PI / 180f);
+		vFOVInRads = vFOV * Mathf.Deg2Rad;
 		hFOVInRads = 2 * Mathf.Atan(Mathf.Tan(vFOVInRads / 2f) * Camera.main.aspect);
 		hFOV = hFOVInRads * 57.29578f;
 	}
@@ -229,15 +228,15 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 		itemHorizExtent = maxBoundingBoxX - cameraFrameItemX + boundingBoxMargin;
 		itemVertExtent = maxBoundingBoxY - cameraFrameItemY + boundingBoxMargin;
 		calculateFOV();
-		float num = Screen.width;
-		float num2 = Screen.height;
-		if (!(itemHorizExtent / itemVertExtent <= num / num2))
+		float screenWidth = Screen.width;
+		float screenHeight = Screen.height;
+		if (!(itemHorizExtent / itemVertExtent <= screenWidth / screenHeight))
 		{
-			cameraPosZ = 0f - (itemHorizExtent * (1f / Mathf.Tan(hFOV / 2f * ((float)Math.PI / 180f))) + Mathf.Abs((maxBoundingBoxZ - minBoundingBoxZ) / 2));
+			cameraPosZ = 0f - (itemHorizExtent * (1f / Mathf.Tan(hFOV / 2f * Mathf.Deg2Rad)) + Mathf.Abs((maxBoundingBoxZ - minBoundingBoxZ) / 2));
 		}
 		else
 		{
-			cameraPosZ = 0f - (itemVertExtent * (1f / Mathf.Tan(vFOV / 2f * ((float)Math.PI / 180f))) + Mathf.Abs((maxBoundingBoxZ - minBoundingBoxZ) / 2));
+			cameraPosZ = 0f - (itemVertExtent * (1f / Mathf.Tan(vFOV / 2f * Mathf.Deg2Rad)) + Mathf.Abs((maxBoundingBoxZ - minBoundingBoxZ) / 2));
 		}
 		if (!regionsIndex)
 		{
@@ -255,16 +254,16 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 		GameObject.Find("RelativeCenterObj").transform.position = GameObject.Find("DummyCenterObj").transform.position;
 		centerToRelativeCenterObj();
 		float x = Camera.main.transform.position.x;
-		Vector3 position3 = GameObject.Find("DummyCenterObj").transform.position;
-		position3.x = x;
-		GameObject.Find("DummyCenterObj").transform.position = position3;
+		Vector3 dummyCenterPos = GameObject.Find("DummyCenterObj").transform.position;
+		dummyCenterPos.x = x;
+		GameObject.Find("DummyCenterObj").transform.position = dummyCenterPos;
 		float y = Camera.main.transform.position.y;
-		Vector3 position9 = GameObject.Find("DummyCenterObj").transform.position;
-		position9.y = y;
-		GameObject.Find("DummyCenterObj").transform.position = position9;
-		Vector3 position15 = GameObject.Find("DummyCenterObj").transform.position;
-		position15.z = 0f;
-		GameObject.Find("DummyCenterObj").transform.position = position15;
+		Vector3 dummyCenterPosY = GameObject.Find("DummyCenterObj").transform.position;
+		dummyCenterPosY.y = y;
+		GameObject.Find("DummyCenterObj").transform.position = dummyCenterPosY;
+		Vector3 dummyCenterPosZ = GameObject.Find("DummyCenterObj").transform.position;
+		dummyCenterPosZ.z = 0f;
+		GameObject.Find("DummyCenterObj").transform.position = dummyCenterPosZ;
 		cameraStartPos = Camera.main.transform.position;
 	}
 
@@ -272,128 +271,128 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 	{
 		if (!itemSolo)
 		{
-			int num;
+			int i;
 			if (pinsBonesToggleIsOn == true)
 			{
-				for (num = 0; num < pinsBonesArray.Length; num++)
+				for (i = 0; i < pinsBonesArray.Length; i++)
 				{
-					pinsBonesArray[num].SetActive(true);
-					pinsBonesDiscArray[num].GetComponent<Collider>().enabled = true;
+					pinsBonesArray[i].SetActive(true);
+					pinsBonesDiscArray[i].GetComponent<Collider>().enabled = true;
 				}
 			}
 			if (pinsMusclesToggleIsOn == true)
 			{
-				for (num = 0; num < pinsMusclesArray.Length; num++)
+				for (i = 0; i < pinsMusclesArray.Length; i++)
 				{
-					pinsMusclesArray[num].SetActive(true);
-					pinsMusclesDiscArray[num].GetComponent<Collider>().enabled = true;
+					pinsMusclesArray[i].SetActive(true);
+					pinsMusclesDiscArray[i].GetComponent<Collider>().enabled = true;
 				}
 			}
 			if (pinsNervesToggleIsOn == true)
 			{
-				for (num = 0; num < pinsNervesArray.Length; num++)
+				for (i = 0; i < pinsNervesArray.Length; i++)
 				{
-					pinsNervesArray[num].SetActive(true);
-					pinsNervesDiscArray[num].GetComponent<Collider>().enabled = true;
+					pinsNervesArray[i].SetActive(true);
+					pinsNervesDiscArray[i].GetComponent<Collider>().enabled = true;
 				}
 			}
 			if (pinsVeinsToggleIsOn == true)
 			{
-				for (num = 0; num < pinsVeinsArray.Length; num++)
+				for (i = 0; i < pinsVeinsArray.Length; i++)
 				{
-					pinsVeinsArray[num].SetActive(true);
-					pinsVeinsDiscArray[num].GetComponent<Collider>().enabled = true;
+					pinsVeinsArray[i].SetActive(true);
+					pinsVeinsDiscArray[i].GetComponent<Collider>().enabled = true;
 				}
 			}
 			if (pinsArteriesToggleIsOn == true)
 			{
-				for (num = 0; num < pinsArteriesArray.Length; num++)
+				for (i = 0; i < pinsArteriesArray.Length; i++)
 				{
-					pinsArteriesArray[num].SetActive(true);
-					pinsArteriesDiscArray[num].GetComponent<Collider>().enabled = true;
+					pinsArteriesArray[i].SetActive(true);
+					pinsArteriesDiscArray[i].GetComponent<Collider>().enabled = true;
 				}
 			}
 			return;
 		}
 		if (modelGroupIdIsolated == 1 || pinsBonesToggleIsOn == true)
 		{
-			for (int num2 = 0; num2 < pinsBonesArray.Length; num2++)
+			for (int i = 0; i < pinsBonesArray.Length; i++)
 			{
-				pinsBonesArray[num2].SetActive(true);
-				pinsBonesDiscArray[num2].GetComponent<Collider>().enabled = true;
+				pinsBonesArray[i].SetActive(true);
+				pinsBonesDiscArray[i].GetComponent<Collider>().enabled = true;
 			}
 		}
 		if (modelGroupIdIsolated == 2)
 		{
-			for (int num3 = 0; num3 < pinsMusclesArray.Length; num3++)
+			for (int i = 0; i < pinsMusclesArray.Length; i++)
 			{
-				pinsMusclesArray[num3].SetActive(true);
-				pinsMusclesDiscArray[num3].GetComponent<Collider>().enabled = true;
+				pinsMusclesArray[i].SetActive(true);
+				pinsMusclesDiscArray[i].GetComponent<Collider>().enabled = true;
 			}
 		}
 		if (modelGroupIdIsolated == 6)
 		{
-			for (int num4 = 0; num4 < pinsNervesArray.Length; num4++)
+			for (int i = 0; i < pinsNervesArray.Length; i++)
 			{
-				pinsNervesArray[num4].SetActive(true);
-				pinsNervesDiscArray[num4].GetComponent<Collider>().enabled = true;
+				pinsNervesArray[i].SetActive(true);
+				pinsNervesDiscArray[i].GetComponent<Collider>().enabled = true;
 			}
 		}
 		if (modelGroupIdIsolated == 4)
 		{
-			for (int num5 = 0; num5 < pinsVeinsArray.Length; num5++)
+			for (int i = 0; i < pinsVeinsArray.Length; i++)
 			{
-				pinsVeinsArray[num5].SetActive(true);
-				pinsVeinsDiscArray[num5].GetComponent<Collider>().enabled = true;
+				pinsVeinsArray[i].SetActive(true);
+				pinsVeinsDiscArray[i].GetComponent<Collider>().enabled = true;
 			}
 		}
 		if (modelGroupIdIsolated == 5)
 		{
-			for (int num6 = 0; num6 < pinsArteriesArray.Length; num6++)
+			for (int i = 0; i < pinsArteriesArray.Length; i++)
 			{
-				pinsArteriesArray[num6].SetActive(true);
-				pinsArteriesDiscArray[num6].GetComponent<Collider>().enabled = true;
+				pinsArteriesArray[i].SetActive(true);
+				pinsArteriesDiscArray[i].GetComponent<Collider>().enabled = true;
 			}
 		}
 	}
 
 	public virtual void HidePins()
 	{
-		int num;
-		for (num = 0; num < pinsBonesArray.Length; num++)
+		int i;
+		for (i = 0; i < pinsBonesArray.Length; i++)
 		{
-			pinsBonesArray[num].SetActive(false);
-			pinsBonesDiscArray[num].GetComponent<Collider>().enabled = false;
-			pinsBonesArray[num].GetComponent<Renderer>().material.color = pinsBonesColor;
-			pinsBonesDiscArray[num].GetComponent<Renderer>().material.color = pinsBonesColor;
+			pinsBonesArray[i].SetActive(false);
+			pinsBonesDiscArray[i].GetComponent<Collider>().enabled = false;
+			pinsBonesArray[i].GetComponent<Renderer>().material.color = pinsBonesColor;
+			pinsBonesDiscArray[i].GetComponent<Renderer>().material.color = pinsBonesColor;
 		}
-		for (num = 0; num < pinsMusclesArray.Length; num++)
+		for (i = 0; i < pinsMusclesArray.Length; i++)
 		{
-			pinsMusclesArray[num].SetActive(false);
-			pinsMusclesDiscArray[num].GetComponent<Collider>().enabled = false;
-			pinsMusclesArray[num].GetComponent<Renderer>().material.color = pinsMusclesColor;
-			pinsMusclesDiscArray[num].GetComponent<Renderer>().material.color = pinsMusclesColor;
+			pinsMusclesArray[i].SetActive(false);
+			pinsMusclesDiscArray[i].GetComponent<Collider>().enabled = false;
+			pinsMusclesArray[i].GetComponent<Renderer>().material.color = pinsMusclesColor;
+			pinsMusclesDiscArray[i].GetComponent<Renderer>().material.color = pinsMusclesColor;
 		}
-		for (num = 0; num < pinsNervesArray.Length; num++)
+		for (i = 0; i < pinsNervesArray.Length; i++)
 		{
-			pinsNervesArray[num].SetActive(false);
-			pinsNervesDiscArray[num].GetComponent<Collider>().enabled = false;
-			pinsNervesArray[num].GetComponent<Renderer>().material.color = pinsNervesColor;
-			pinsNervesDiscArray[num].GetComponent<Renderer>().material.color = pinsNervesColor;
+			pinsNervesArray[i].SetActive(false);
+			pinsNervesDiscArray[i].GetComponent<Collider>().enabled = false;
+			pinsNervesArray[i].GetComponent<Renderer>().material.color = pinsNervesColor;
+			pinsNervesDiscArray[i].GetComponent<Renderer>().material.color = pinsNervesColor;
 		}
-		for (num = 0; num < pinsVeinsArray.Length; num++)
+		for (i = 0; i < pinsVeinsArray.Length; i++)
 		{
-			pinsVeinsArray[num].SetActive(false);
-			pinsVeinsDiscArray[num].GetComponent<Collider>().enabled = false;
-			pinsVeinsArray[num].GetComponent<Renderer>().material.color = pinsVeinsColor;
-			pinsVeinsDiscArray[num].GetComponent<Renderer>().material.color = pinsVeinsColor;
+			pinsVeinsArray[i].SetActive(false);
+			pinsVeinsDiscArray[i].GetComponent<Collider>().enabled = false;
+			pinsVeinsArray[i].GetComponent<Renderer>().material.color = pinsVeinsColor;
+			pinsVeinsDiscArray[i].GetComponent<Renderer>().material.color = pinsVeinsColor;
 		}
-		for (num = 0; num < pinsArteriesArray.Length; num++)
+		for (i = 0; i < pinsArteriesArray.Length; i++)
 		{
-			pinsArteriesArray[num].SetActive(false);
-			pinsArteriesDiscArray[num].GetComponent<Collider>().enabled = false;
-			pinsArteriesArray[num].GetComponent<Renderer>().material.color = pinsArteriesColor;
-			pinsArteriesDiscArray[num].GetComponent<Renderer>().material.color = pinsArteriesColor;
+			pinsArteriesArray[i].SetActive(false);
+			pinsArteriesDiscArray[i].GetComponent<Collider>().enabled = false;
+			pinsArteriesArray[i].GetComponent<Renderer>().material.color = pinsArteriesColor;
+			pinsArteriesDiscArray[i].GetComponent<Renderer>().material.color = pinsArteriesColor;
 		}
 		pinSelected = false;
 	}
@@ -426,16 +425,16 @@ public partial class Camera_Script : UnityEngine.MonoBehaviour
 		{
 			ResetColor();
 			GameObject.Find(selectedModelName).SetActive(false);
-			string text = colliderName.Substring(0, 6) + selectedModelIdString;
-			GameObject.Find(text).GetComponent<Collider>().enabled = false;
+			string selectedHiddenName = colliderName.Substring(0, 6) + selectedModelIdString;
+			GameObject.Find(selectedHiddenName).GetComponent<Collider>().enabled = false;
 			noSelection = true;
 			itemSelected = false;
 			hideDetailsPanel();
 			selectedVisibleModelsArray.Add(selectedModelName);
-			selectedHiddenModelsArray.Add(text);
+			selectedHiddenModelsArray.Add(selectedHiddenName);
 			for (int i = 0; i < allVisibleModelsArray.length; i++)
 			{
-				if ((GameObject)allVisibleModelsArray[i] == GameObject.Find(text))
+				if ((GameObject)allVisibleModelsArray[i] == GameObject.Find(selectedHiddenName))
 				{
 					allVisibleModelsArray.RemoveAt(i);
 				}
