@@ -14,68 +14,57 @@ public partial class Camera_Script : MonoBehaviour
 		// Latin
 		Color latColor = ((Graphic)(Image)latinFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float latAlpha = 0.35f;
-		float latinFlagSecondaryLanguageButtonTextA = latAlpha;
-		latColor.a = latinFlagSecondaryLanguageButtonTextA;
+		latColor.a = latAlpha;
 		((Graphic)(Image)latinFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = latColor;
 		// Italian
 		Color italianColor = ((Graphic)(Image)italianFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float italianAlpha = 0.35f;
-		float italianColorA = italianAlpha;
-		italianColor.a = italianColorA;
+		italianColor.a = italianAlpha;
 		((Graphic)(Image)italianFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = italianColor;
 		// English
 		Color englishColor = ((Graphic)(Image)englishFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float englishAlpha = 0.35f;
-		float englishColorA = englishAlpha;
-		englishColor.a = englishColorA;
+		englishColor.a = englishAlpha;
 		((Graphic)(Image)englishFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = englishColor;
 		// French
 		Color frenchColor = ((Graphic)(Image)frenchFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float frenchAlpha = 0.35f;
-		float fColorA = frenchAlpha;
-		frenchColor.a = fColorA;
+		frenchColor.a = frenchAlpha;
 		((Graphic)(Image)frenchFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = frenchColor;
 		// German
 		Color germanColor = ((Graphic)(Image)germanFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float germanAlpha = 0.35f;
-		float germanColorA = germanAlpha;
-		germanColor.a = germanColorA;
+		germanColor.a = germanAlpha;
 		((Graphic)(Image)germanFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = germanColor;
 		// Japanese
 		Color japaneseColor = ((Graphic)(Image)japaneseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float japaneseAlpha = 0.35f;
-		float jaColor = japaneseAlpha;
-		japaneseColor.a = jaColor;
+		japaneseColor.a = japaneseAlpha;
 		((Graphic)(Image)japaneseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = japaneseColor;
 		// Korean
 		Color koreanColor = ((Graphic)(Image)koreanFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float koreanAlpha = 0.35f;
-		float koreanColorA = koreanAlpha;
-		koreanColor.a = koreanColorA;
+		koreanColor.a = koreanAlpha;
 		((Graphic)(Image)koreanFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = koreanColor;
 		// Chinese
 		Color chineseColor = ((Graphic)(Image)chineseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float chineseAlpha = 0.35f;
-		float chineseColorA = chineseAlpha;
-		chineseColor.a = chineseColorA;
+		chineseColor.a = chineseAlpha;
 		((Graphic)(Image)chineseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = chineseColor;
 		// Russian
 		Color russianColor = ((Graphic)(Image)russianFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float russianAlpha = 0.35f;
-		float russianColorA = russianAlpha;
-		russianColor.a = russianColorA;
+		russianColor.a = russianAlpha;
 		((Graphic)(Image)russianFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = russianColor;
 		// Spanish
 		Color spanishColor = ((Graphic)(Image)spanishFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float spanishAlpha = 0.35f;
-		float spanishColorA = spanishAlpha;
-		spanishColor.a = spanishColorA;
+		spanishColor.a = spanishAlpha;
 		((Graphic)(Image)spanishFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = spanishColor;
 		// Portuguese
 		Color portugueseColor = ((Graphic)(Image)portugueseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
 		float portugueseAlpha = 0.35f;
-		float portugueseColorA = portugueseAlpha;
-		portugueseColor.a = portugueseColorA;
+		portugueseColor.a = portugueseAlpha;
 		((Graphic)(Image)portugueseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = portugueseColor;
 		
 		// TEXT
@@ -83,68 +72,57 @@ public partial class Camera_Script : MonoBehaviour
 		// Latin
 		float latAlphaText = 0.43f;
 		Color latColorText = ((Graphic)(Text)latinFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float latinFlagSecondaryLanguageButtonTextAText = latAlphaText;
-		latColorText.a = latinFlagSecondaryLanguageButtonTextAText;
+		latColorText.a = latAlphaText;
 		((Graphic)(Text)latinFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = latColorText;
 		// Italian
 		float italianAlphaText = 0.43f;
 		Color italianColorTextGen = ((Graphic)(Text)italianFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float italianColorTextA = italianAlphaText;
-		italianColorTextGen.a = italianColorTextA;
+		italianColorTextGen.a = italianAlphaText;
 		((Graphic)(Text)italianFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = italianColorTextGen;
 		// English
 		float englishAlphaText = 0.43f;
 		Color englishColorTextGen = ((Graphic)(Text)englishFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float englishColorTextA = englishAlphaText;
-		englishColorTextGen.a = englishColorTextA;
+		englishColorTextGen.a = englishAlphaText;
 		((Graphic)(Text)englishFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = englishColorTextGen;
 		// French
 		float frenchAlphaText = 0.43f;
 		Color frenchColorTextGen = ((Graphic)(Text)frenchFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float frenchColorTextA = frenchAlphaText;
-		frenchColorTextGen.a = frenchColorTextA;
+		frenchColorTextGen.a = frenchAlphaText;
 		((Graphic)(Text)frenchFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = frenchColorTextGen;
 		// German
 		float germanAlphaText = 0.43f;
 		Color germanColorTextGen = ((Graphic)(Text)germanFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float germanColorTextA = germanAlphaText;
-		germanColorTextGen.a = germanColorTextA;
+		germanColorTextGen.a = germanAlphaText;
 		((Graphic)(Text)germanFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = germanColorTextGen;
 		// Japanese
 		float japaneseAlphaText = 0.43f;
 		Color japaneseColorTextGen = ((Graphic)(Text)japaneseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float japaneseColorTextA = japaneseAlphaText;
-		japaneseColorTextGen.a = japaneseColorTextA;
+		japaneseColorTextGen.a = japaneseAlphaText;
 		((Graphic)(Text)japaneseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = japaneseColorTextGen;
 		// Korean
 		float koreanAlphaText = 0.43f;
 		Color koreanColorTextGen = ((Graphic)(Text)koreanFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float koreanColorTextA = koreanAlphaText;
-		koreanColorTextGen.a = koreanColorTextA;
+		koreanColorTextGen.a = koreanAlphaText;
 		((Graphic)(Text)koreanFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = koreanColorTextGen;
 		// Chinese
 		float chineseAlphaText = 0.43f;
 		Color chineseColorTextGen = ((Graphic)(Text)chineseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float chineseColorTextA = chineseAlphaText;
-		chineseColorTextGen.a = chineseColorTextA;
+		chineseColorTextGen.a = chineseAlphaText;
 		((Graphic)(Text)chineseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = chineseColorTextGen;
 		// Russian
 		float russianAlphaText = 0.43f;
 		Color russianColorTextGen = ((Graphic)(Text)russianFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float russianColorTextA = russianAlphaText;
-		russianColorTextGen.a = russianColorTextA;
+		russianColorTextGen.a = russianAlphaText;
 		((Graphic)(Text)russianFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = russianColorTextGen;
 		// Spanish
 		float spanishAlphaText = 0.43f;
 		Color spanishColorTextGen = ((Graphic)(Text)spanishFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float spanishColorTextA = spanishAlphaText;
-		spanishColorTextGen.a = spanishColorTextA;
+		spanishColorTextGen.a = spanishAlphaText;
 		((Graphic)(Text)spanishFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = spanishColorTextGen;
 		// Portuguese
 		float portugueseAlphaText = 0.43f;
 		Color portugueseColorTextGen = ((Graphic)(Text)portugueseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-		float portugueseColorTextA = portugueseAlphaText;
-		portugueseColorTextGen.a = portugueseColorTextA;
+		portugueseColorTextGen.a = portugueseAlphaText;
 		((Graphic)(Text)portugueseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = portugueseColorTextGen;
 	}
 	
@@ -302,13 +280,11 @@ public partial class Camera_Script : MonoBehaviour
 				latinFlagSecondaryLanguageButtonON = true;
 				latAlphaText = 1f;
 				latColorText = ((Graphic)(Image)latinFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-				float latinFlagSecondaryLanguageButtonTextA2 = latAlphaText;
-				latColorText.a = latinFlagSecondaryLanguageButtonTextA2;
+				latColorText.a = latAlphaText;
 				((Graphic)(Image)latinFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = latColorText;
 				latAlphaText = 1f;
 				latColorText = ((Graphic)(Text)latinFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-				latinFlagSecondaryLanguageButtonTextA2 = latAlphaText;
-				latColorText.a = latinFlagSecondaryLanguageButtonTextA2;
+				latColorText.a = latAlphaText;
 				((Graphic)(Text)latinFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = latColorText;
 			}
 		}
@@ -322,13 +298,11 @@ public partial class Camera_Script : MonoBehaviour
 					italianFlagSecondaryLanguageButtonON = true;
 					italianAlphaText = 1f;
 					italianColorTextGen = ((Graphic)(Image)italianFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-					float italianColorTextAGen = italianAlphaText;
-					italianColorTextGen.a = italianColorTextAGen;
+					italianColorTextGen.a = italianAlphaText;
 					((Graphic)(Image)italianFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = italianColorTextGen;
 					italianAlphaText = 1f;
 					italianColorTextGen = ((Graphic)(Text)italianFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-					italianColorTextAGen = italianAlphaText;
-					italianColorTextGen.a = italianColorTextAGen;
+					italianColorTextGen.a = italianAlphaText;
 					((Graphic)(Text)italianFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = italianColorTextGen;
 				}
 			}
@@ -342,13 +316,11 @@ public partial class Camera_Script : MonoBehaviour
 						frenchFlagSecondaryLanguageButtonON = true;
 						frenchAlphaText = 1f;
 						frenchColorTextGen = ((Graphic)(Image)frenchFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-						float frenchColorTextAGen = frenchAlphaText;
-						frenchColorTextGen.a = frenchColorTextAGen;
+						frenchColorTextGen.a = frenchAlphaText;
 						((Graphic)(Image)frenchFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = frenchColorTextGen;
 						frenchAlphaText = 1f;
 						frenchColorTextGen = ((Graphic)(Text)frenchFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-						frenchColorTextAGen = frenchAlphaText;
-						frenchColorTextGen.a = frenchColorTextAGen;
+						frenchColorTextGen.a = frenchAlphaText;
 						((Graphic)(Text)frenchFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = frenchColorTextGen;
 					}
 				}
@@ -362,13 +334,11 @@ public partial class Camera_Script : MonoBehaviour
 							germanFlagSecondaryLanguageButtonON = true;
 							germanAlphaText = 1f;
 							germanColorTextGen = ((Graphic)(Image)germanFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-							float germanColorTextAGen = germanAlphaText;
-							germanColorTextGen.a = germanColorTextAGen;
+							germanColorTextGen.a = germanAlphaText;
 							((Graphic)(Image)germanFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = germanColorTextGen;
 							germanAlphaText = 1f;
 							germanColorTextGen = ((Graphic)(Text)germanFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-							germanColorTextAGen = germanAlphaText;
-							germanColorTextGen.a = germanColorTextAGen;
+							germanColorTextGen.a = germanAlphaText;
 							((Graphic)(Text)germanFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = germanColorTextGen;
 						}
 					}
@@ -382,13 +352,11 @@ public partial class Camera_Script : MonoBehaviour
 								japaneseFlagSecondaryLanguageButtonON = true;
 								japaneseAlphaText = 1f;
 								japaneseColorTextGen = ((Graphic)(Image)japaneseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-								float japaneseColorTextAGen = japaneseAlphaText;
-								japaneseColorTextGen.a = japaneseColorTextAGen;
+								japaneseColorTextGen.a = japaneseAlphaText;
 								((Graphic)(Image)japaneseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = japaneseColorTextGen;
 								japaneseAlphaText = 1f;
 								japaneseColorTextGen = ((Graphic)(Text)japaneseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-								japaneseColorTextAGen = japaneseAlphaText;
-								japaneseColorTextGen.a = japaneseColorTextAGen;
+								japaneseColorTextGen.a = japaneseAlphaText;
 								((Graphic)(Text)japaneseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = japaneseColorTextGen;
 							}
 						}
@@ -402,13 +370,11 @@ public partial class Camera_Script : MonoBehaviour
 									koreanFlagSecondaryLanguageButtonON = true;
 									koreanAlphaText = 1f;
 									koreanColorTextGen = ((Graphic)(Image)koreanFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-									float koreanColorTextAGen = koreanAlphaText;
-									koreanColorTextGen.a = koreanColorTextAGen;
+									koreanColorTextGen.a = koreanAlphaText;
 									((Graphic)(Image)koreanFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = koreanColorTextGen;
 									koreanAlphaText = 1f;
 									koreanColorTextGen = ((Graphic)(Text)koreanFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-									koreanColorTextAGen = koreanAlphaText;
-									koreanColorTextGen.a = koreanColorTextAGen;
+									koreanColorTextGen.a = koreanAlphaText;
 									((Graphic)(Text)koreanFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = koreanColorTextGen;
 								}
 							}
@@ -422,13 +388,11 @@ public partial class Camera_Script : MonoBehaviour
 										chineseFlagSecondaryLanguageButtonON = true;
 										chineseAlphaText = 1f;
 										chineseColorTextGen = ((Graphic)(Image)chineseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-										float chineseColorTextAGen = chineseAlphaText;
-										chineseColorTextGen.a = chineseColorTextAGen;
+										chineseColorTextGen.a = chineseAlphaText;
 										((Graphic)(Image)chineseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = chineseColorTextGen;
 										chineseAlphaText = 1f;
 										chineseColorTextGen = ((Graphic)(Text)chineseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-										chineseColorTextAGen = chineseAlphaText;
-										chineseColorTextGen.a = chineseColorTextAGen;
+										chineseColorTextGen.a = chineseAlphaText;
 										((Graphic)(Text)chineseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = chineseColorTextGen;
 									}
 								}
@@ -442,13 +406,11 @@ public partial class Camera_Script : MonoBehaviour
 											russianFlagSecondaryLanguageButtonON = true;
 											russianAlphaText = 1f;
 											russianColorTextGen = ((Graphic)(Image)russianFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-											float russianColorTextAGen = russianAlphaText;
-											russianColorTextGen.a = russianColorTextAGen;
+											russianColorTextGen.a = russianAlphaText;
 											((Graphic)(Image)russianFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = russianColorTextGen;
 											russianAlphaText = 1f;
 											russianColorTextGen = ((Graphic)(Text)russianFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-											russianColorTextAGen = russianAlphaText;
-											russianColorTextGen.a = russianColorTextAGen;
+											russianColorTextGen.a = russianAlphaText;
 											((Graphic)(Text)russianFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = russianColorTextGen;
 										}
 									}
@@ -462,13 +424,11 @@ public partial class Camera_Script : MonoBehaviour
 												spanishFlagSecondaryLanguageButtonON = true;
 												spanishAlphaText = 1f;
 												spanishColorTextGen = ((Graphic)(Image)spanishFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-												float spanishColorTextAGen = spanishAlphaText;
-												spanishColorTextGen.a = spanishColorTextAGen;
+												spanishColorTextGen.a = spanishAlphaText;
 												((Graphic)(Image)spanishFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = spanishColorTextGen;
 												spanishAlphaText = 1f;
 												spanishColorTextGen = ((Graphic)(Text)spanishFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-												spanishColorTextAGen = spanishAlphaText;
-												spanishColorTextGen.a = spanishColorTextAGen;
+												spanishColorTextGen.a = spanishAlphaText;
 												((Graphic)(Text)spanishFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = spanishColorTextGen;
 											}
 										}
@@ -482,13 +442,11 @@ public partial class Camera_Script : MonoBehaviour
 													portugueseFlagSecondaryLanguageButtonON = true;
 													portugueseAlphaText = 1f;
 													portugueseColorTextGen = ((Graphic)(Image)portugueseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-													float portugueseColorTextAGen = portugueseAlphaText;
-													portugueseColorTextGen.a = portugueseColorTextAGen;
+													portugueseColorTextGen.a = portugueseAlphaText;
 													((Graphic)(Image)portugueseFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = portugueseColorTextGen;
 													portugueseAlphaText = 1f;
 													portugueseColorTextGen = ((Graphic)(Text)portugueseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-													portugueseColorTextAGen = portugueseAlphaText;
-													portugueseColorTextGen.a = portugueseColorTextAGen;
+													portugueseColorTextGen.a = portugueseAlphaText;
 													((Graphic)(Text)portugueseFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = portugueseColorTextGen;
 												}
 											}
@@ -500,13 +458,11 @@ public partial class Camera_Script : MonoBehaviour
 													englishFlagSecondaryLanguageButtonON = true;
 													englishAlphaText = 1f;
 													englishColorTextGen = ((Graphic)(Image)englishFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color;
-													float englishColorTextAGen = englishAlphaText;
-													englishColorTextGen.a = englishColorTextAGen;
+													englishColorTextGen.a = englishAlphaText;
 													((Graphic)(Image)englishFlagSecondaryLanguageButton.GetComponent(typeof(Image))).color = englishColorTextGen;
 													englishAlphaText = 1f;
 													englishColorTextGen = ((Graphic)(Text)englishFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color;
-													englishColorTextAGen = englishAlphaText;
-													englishColorTextGen.a = englishColorTextAGen;
+													englishColorTextGen.a = englishAlphaText;
 													((Graphic)(Text)englishFlagSecondaryLanguageButtonText.GetComponent(typeof(Text))).color = englishColorTextGen;
 												}
 											}
