@@ -13,9 +13,9 @@ public partial class Camera_Script : MonoBehaviour
 		unhideAllButton.GetComponent<Button>().interactable = true;
 		unhideAllButtonText.GetComponent<Button>().interactable = true;
 		
-		var muscleLayerStart = 0;
-		var muscleLayerEnd = 0;
-		var tempString1 = "";
+		var muscleId = 0;
+		var layer = 0;
+		var modelName = "";
 		var muscleNumberParsed = 0;
 
 		if(musclesLayersMode == "singleLayer"){
@@ -31,17 +31,17 @@ public partial class Camera_Script : MonoBehaviour
 				muscleLayerFound = false;
 				
 				foreach(System.Collections.ArrayList item in musclesLayersArrayList){      
-					muscleLayerStart = System.Convert.ToInt32(item[0]);
-					muscleLayerEnd = System.Convert.ToInt32(item[1]);         
+					muscleId = System.Convert.ToInt32(item[0]);
+					layer = System.Convert.ToInt32(item[1]);         
 					
 					for(var i = 0 ; i < musclesModelsVisibleArray.Length ; i++){
 					
-						tempString1 = musclesModelsVisibleArray[i].name;
-						muscleNumberParsed = int.Parse(tempString1.Substring(5, tempString1.Length - 5));		
+						modelName = musclesModelsVisibleArray[i].name;
+						muscleNumberParsed = int.Parse(modelName.Substring(5, modelName.Length - 5));		
 						
-						if(muscleNumberParsed == muscleLayerStart){
+						if(muscleNumberParsed == muscleId){
 							
-							if(muscleLayerEnd != currentMusclesLayer){						
+							if(layer != currentMusclesLayer){						
 								
 								if(musclesModelsVisibleArray[i].activeSelf){
 							
@@ -51,7 +51,7 @@ public partial class Camera_Script : MonoBehaviour
 										if(musclesModelsHiddenArray[i].name==("Mus_MH" + muscleNumberParsed)) musclesModelsHiddenArray[i].GetComponent<Collider>().enabled = false;
 									}
 								}						
-							}else if(muscleLayerEnd == currentMusclesLayer){
+							}else if(layer == currentMusclesLayer){
 								musclesModelsVisibleArray[i].SetActive(true);
 								
 								for(i = 0 ; i < musclesModelsHiddenArray.Length ; i++){			
@@ -85,15 +85,15 @@ public partial class Camera_Script : MonoBehaviour
 				muscleLayerFound = false;
 				
 				foreach(System.Collections.ArrayList item in musclesLayersArrayList){      
-					muscleLayerStart = System.Convert.ToInt32(item[0]);
-					muscleLayerEnd = System.Convert.ToInt32(item[1]);         
+					muscleId = System.Convert.ToInt32(item[0]);
+					layer = System.Convert.ToInt32(item[1]);         
 					
 					for(var i = 0 ; i < musclesModelsVisibleArray.Length ; i++){
 					
-						tempString1 = musclesModelsVisibleArray[i].name;
-						muscleNumberParsed = int.Parse(tempString1.Substring(5, tempString1.Length - 5));		
+						modelName = musclesModelsVisibleArray[i].name;
+						muscleNumberParsed = int.Parse(modelName.Substring(5, modelName.Length - 5));		
 						
-						if(muscleNumberParsed == muscleLayerStart && muscleLayerEnd > currentMusclesLayer && musclesModelsVisibleArray[i].activeSelf){			
+						if(muscleNumberParsed == muscleId && layer > currentMusclesLayer && musclesModelsVisibleArray[i].activeSelf){			
 							musclesModelsVisibleArray[i].SetActive(false);
 									
 							for(i = 0 ; i < musclesModelsHiddenArray.Length ; i++){			
@@ -116,9 +116,9 @@ public partial class Camera_Script : MonoBehaviour
 	{	
 		deselectAll();
 		
-		var muscleLayerStart = 0;
-		var muscleLayerEnd = 0;
-		var tempString1 = "";
+		var muscleId = 0;
+		var layer = 0;
+		var modelName = "";
 		var muscleNumberParsed = 0;
 			
 		if(musclesLayersMode == "singleLayer"){
@@ -131,16 +131,16 @@ public partial class Camera_Script : MonoBehaviour
 			muscleLayerFound = false;
 			
 			foreach(System.Collections.ArrayList item in musclesLayersArrayList){      
-				muscleLayerStart = System.Convert.ToInt32(item[0]);
-				muscleLayerEnd = System.Convert.ToInt32(item[1]);         
+				muscleId = System.Convert.ToInt32(item[0]);
+				layer = System.Convert.ToInt32(item[1]);         
 				for(var i = 0 ; i < musclesModelsVisibleArray.Length ; i++){
 				
-					tempString1 = musclesModelsVisibleArray[i].name;
-					muscleNumberParsed = int.Parse(tempString1.Substring(5, tempString1.Length - 5));		
+					modelName = musclesModelsVisibleArray[i].name;
+					muscleNumberParsed = int.Parse(modelName.Substring(5, modelName.Length - 5));		
 					
-					if(muscleNumberParsed == muscleLayerStart){
+					if(muscleNumberParsed == muscleId){
 						
-						if(muscleLayerEnd == currentMusclesLayer+1){
+						if(layer == currentMusclesLayer+1){
 							muscleLayerFound = true;
 							musclesModelsVisibleArray[i].SetActive(true);
 							
@@ -173,14 +173,14 @@ public partial class Camera_Script : MonoBehaviour
 			muscleLayerFound = false;
 			
 			foreach(System.Collections.ArrayList item in musclesLayersArrayList){      
-				muscleLayerStart = System.Convert.ToInt32(item[0]);
-				muscleLayerEnd   = System.Convert.ToInt32(item[1]);         
+				muscleId = System.Convert.ToInt32(item[0]);
+				layer   = System.Convert.ToInt32(item[1]);         
 				for(var i = 0 ; i < musclesModelsVisibleArray.Length ; i++){
 				
-					tempString1 = musclesModelsVisibleArray[i].name;
-					muscleNumberParsed = int.Parse(tempString1.Substring(5, tempString1.Length - 5));		
+					modelName = musclesModelsVisibleArray[i].name;
+					muscleNumberParsed = int.Parse(modelName.Substring(5, modelName.Length - 5));		
 					
-					if(muscleNumberParsed == muscleLayerStart && muscleLayerEnd == currentMusclesLayer+1){
+					if(muscleNumberParsed == muscleId && layer == currentMusclesLayer+1){
 						muscleLayerFound = true;
 						musclesModelsVisibleArray[i].SetActive(true);
 						

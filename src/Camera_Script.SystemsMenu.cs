@@ -339,23 +339,23 @@ public partial class Camera_Script : MonoBehaviour
 		musclesLayerNumber = default(int);
 		int i;
 		i = default(int);
-		string tempMuscleLayerId = null;
-		int temptempMuscleLayerId;
-		temptempMuscleLayerId = default(int);
+		string modelName = null;
+		int modelId;
+		modelId = default(int);
 		foreach (ArrayList row in musclesLayersArrayList)
 		{
 			musclesLayerId = System.Convert.ToInt32(row[0]);
 			musclesLayerNumber = System.Convert.ToInt32(row[1]);
 			for (i = 0; (i < musclesModelsVisibleArray.Length); i++)
 			{
-				tempMuscleLayerId = musclesModelsVisibleArray[i].name;
-				temptempMuscleLayerId = int.Parse(tempMuscleLayerId.Substring(5, (tempMuscleLayerId.Length - 5)));
-				if ((temptempMuscleLayerId == musclesLayerId))
+				modelName = musclesModelsVisibleArray[i].name;
+				modelId = int.Parse(modelName.Substring(5, (modelName.Length - 5)));
+				if ((modelId == musclesLayerId))
 				{
 					musclesModelsVisibleArray[i].SetActive(true);
 					for (int j = 0; (j < musclesModelsHiddenArray.Length); j++)
 					{
-						if ((musclesModelsHiddenArray[j].name == ("Mus_MH" + temptempMuscleLayerId)))
+						if ((musclesModelsHiddenArray[j].name == ("Mus_MH" + modelId)))
 						{
 							((Collider)(musclesModelsHiddenArray[j].GetComponent<Collider>())).enabled = true;
 						}
