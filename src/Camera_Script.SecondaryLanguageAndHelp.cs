@@ -503,11 +503,11 @@ public partial class Camera_Script : MonoBehaviour
 		{
 			helpPanel.SetActive(true);
 			helpVisible = true;
-			((Animator)(object)helpPanel.GetComponent(typeof(Animator))).Play("FadeIn", -1, 0f);
+			((Animator)helpPanel.GetComponent(typeof(Animator))).Play("FadeIn", -1, 0f);
 			helpButtonPressed = 1;
 			PlayerPrefs.SetInt("helpButtonPressedPref", 1);
-			((Animator)(object)helpButton.GetComponent(typeof(Animator))).Play("StartPosition", -1, 0f);
-			((Animator)(object)helpButton.GetComponent(typeof(Animator))).speed = 0f;
+			((Animator)helpButton.GetComponent(typeof(Animator))).Play("StartPosition", -1, 0f);
+			((Animator)helpButton.GetComponent(typeof(Animator))).speed = 0f;
 		}
 	}
 	
@@ -515,7 +515,7 @@ public partial class Camera_Script : MonoBehaviour
 	{
 		if (helpPanel.activeSelf == true)
 		{
-			((Animator)(object)helpPanel.GetComponent(typeof(Animator))).Play("FadeOut", -1, 0f);
+			((Animator)helpPanel.GetComponent(typeof(Animator))).Play("FadeOut", -1, 0f);
 			helpVisible = false;
 		}
 	}
@@ -524,9 +524,9 @@ public partial class Camera_Script : MonoBehaviour
 	{
 		sharePanel.SetActive(true);
 		interactivity3d = false;
-		((Animator)(object)sharePanel.GetComponent(typeof(Animator))).Play("FadeIn", -1, 0f);
+		((Animator)sharePanel.GetComponent(typeof(Animator))).Play("FadeIn", -1, 0f);
 		showHideInterface();
-		((Animator)((GameObject)GameObject.Find("Hide Interface Button")).GetComponent(typeof(Animator))).Play("HideInterfaceButtonHide", -1, 0f);
+		((Animator)GameObject.Find("Hide Interface Button").GetComponent(typeof(Animator))).Play("HideInterfaceButtonHide", -1, 0f);
 	}
 	
 	public virtual void shareWebsiteOnFacebook()
