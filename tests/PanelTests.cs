@@ -11,7 +11,7 @@ public class PanelTests : AppTest
 	static string[] StoreTitles() => Find("storeContentPanel").GetComponentsInChildren(typeof(Text)).Select(t => ((Text)t).text).ToArray();
 
 	[Fact]
-	public void Job10_PinsShowHideAndScaleWithDistance()
+	public void PinsShowHideAndScaleWithDistance()
 	{
 		Start();
 		OpenScene();
@@ -34,7 +34,7 @@ public class PanelTests : AppTest
 	}
 
 	[Fact]
-	public void Job11_FilterGroupsTurnModelsAndPinsOffAndOn()
+	public void FilterGroupsTurnModelsAndPinsOffAndOn()
 	{
 		Start();
 		OpenScene();
@@ -61,7 +61,7 @@ public class PanelTests : AppTest
 	}
 
 	[Fact]
-	public void Job12_PointOfViewTurnsTheModelAndFramesIt()
+	public void PointOfViewTurnsTheModelAndFramesIt()
 	{
 		Start();
 		OpenScene();
@@ -82,7 +82,7 @@ public class PanelTests : AppTest
 	}
 
 	[Fact]
-	public void Job13_LanguagesLabelNamesAndAreKeptAfterRestart()
+	public void LanguagesLabelNamesAndAreKeptAfterRestart()
 	{
 		PlayerPrefs.SetString("langPref", "Italian");
 		Start();
@@ -102,7 +102,7 @@ public class PanelTests : AppTest
 	}
 
 	[Fact]
-	public void Job14_BackgroundColourChangesAndIsKeptAfterRestart()
+	public void BackgroundColourChangesAndIsKeptAfterRestart()
 	{
 		Start();
 		Run("call showSettings", "call chooseBackgroundColor 2", "call closeSettings");
@@ -117,7 +117,7 @@ public class PanelTests : AppTest
 	}
 
 	[Fact]
-	public void Job15_InfoHelpShareAndStore()
+	public void InfoHelpShareAndStore()
 	{
 		Start();
 		Run("call showInfo");
@@ -139,7 +139,7 @@ public class PanelTests : AppTest
 	}
 
 	[Fact]
-	public void Job16_HideInterfaceSlidesTheSidePanelsOutAndBack()
+	public void HideInterfaceSlidesTheSidePanelsOutAndBack()
 	{
 		Start();
 		OpenScene();
@@ -152,7 +152,7 @@ public class PanelTests : AppTest
 	}
 
 	[Fact]
-	public void Job17_PausedFramesDoNothing()
+	public void PausedFramesDoNothing()
 	{
 		Start();
 		OpenScene();
@@ -165,7 +165,7 @@ public class PanelTests : AppTest
 	}
 
 	[Fact]
-	public void Job18_PaintBlackensTheTexelUnderTheBrush()
+	public void PaintBlackensTheTexelUnderTheBrush()
 	{
 		Start();
 		Run("load Paint", "frames 2");

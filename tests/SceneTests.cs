@@ -1,4 +1,4 @@
-// Jobs 2-9: browse the menu, open a 3D scene, a drawing or a rendering, select, details, isolate/hide/frame, move the view, muscle layers.
+// Browse the menu, open a 3D scene, a drawing or a rendering, select, details, isolate/hide/frame, move the view, muscle layers.
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -15,7 +15,7 @@ public class SceneTests : AppTest
 	void Select(string name) => Run("click " + name, "frames 25");
 
 	[Fact]
-	public void Job02_BrowseTheMenuSwitchesTabsAndReloadsRowsInTheMainLanguage()
+	public void BrowseTheMenuSwitchesTabsAndReloadsRowsInTheMainLanguage()
 	{
 		Start();
 		Run("call chooseContent Drawings");
@@ -33,7 +33,7 @@ public class SceneTests : AppTest
 	}
 
 	[Fact]
-	public void Job03_OpeningASceneLoadsItsRegionSetsItUpAndFramesAll()
+	public void OpeningASceneLoadsItsRegionSetsItUpAndFramesAll()
 	{
 		Start();
 		OpenScene(0);
@@ -50,7 +50,7 @@ public class SceneTests : AppTest
 	}
 
 	[Fact]
-	public void Job04_ARowOpensItsDrawingOrRenderingAndCloseGoesBackToTheMenu()
+	public void ARowOpensItsDrawingOrRenderingAndCloseGoesBackToTheMenu()
 	{
 		Start();
 		Run("call chooseContent Drawings", "press Drawing Panel 2/drawingButton(Clone)");
@@ -65,7 +65,7 @@ public class SceneTests : AppTest
 	}
 
 	[Fact]
-	public void Job05_ClickingAModelHighlightsItAndShowsItsNamesAndAnEmptyClickDeselects()
+	public void ClickingAModelHighlightsItAndShowsItsNamesAndAnEmptyClickDeselects()
 	{
 		Start();
 		OpenScene();
@@ -84,7 +84,7 @@ public class SceneTests : AppTest
 	}
 
 	[Fact]
-	public void Job06_TheDetailsPanelGrowsAndShrinksAndOpensTheGallery()
+	public void TheDetailsPanelGrowsAndShrinksAndOpensTheGallery()
 	{
 		Start();
 		OpenScene();
@@ -105,7 +105,7 @@ public class SceneTests : AppTest
 	}
 
 	[Fact]
-	public void Job07_DoubleClickIsolatesAndFramesTheModelAndFrameAllFramesEverything()
+	public void DoubleClickIsolatesAndFramesTheModelAndFrameAllFramesEverything()
 	{
 		Start();
 		OpenScene();
@@ -121,7 +121,7 @@ public class SceneTests : AppTest
 	}
 
 	[Fact]
-	public void Job08_DragTurnsTheModelRightOrCtrlDragPansAndScrollZooms()
+	public void DragTurnsTheModelRightOrCtrlDragPansAndScrollZooms()
 	{
 		Start();
 		OpenScene();
@@ -142,7 +142,7 @@ public class SceneTests : AppTest
 	}
 
 	[Fact]
-	public void Job09_LayerLessTakesTheOuterMusclesOffAndLayerMoreBringsThemBack()
+	public void LayerLessTakesTheOuterMusclesOffAndLayerMoreBringsThemBack()
 	{
 		Start();
 		OpenScene();

@@ -4,7 +4,7 @@ using Xunit;
 public class StartTests : AppTest
 {
 	[Fact]
-	public void Job01_StartListsTheUpperLimbScenesAndRestoresPreferences()
+	public void StartListsTheUpperLimbScenesAndRestoresPreferences()
 	{
 		Start();
 		Assert.Equal("Upper Limb Bones and Muscles", TextOf("Scene Panel 0/sceneButtonText"));
